@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Image switching comes entirely from ImageMonoBehaviour.
+/// </summary>
+public class GameCharacterMessage : ImageMonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	}
+
+	// Update is called once per frame
+	void Update () {
+	}
+}

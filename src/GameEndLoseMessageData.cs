@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty Start and Update; all behaviour comes from ImageMonoBehaviour.
+/// </summary>
+public class GameEndLoseMessageData : ImageMonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

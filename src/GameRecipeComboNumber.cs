@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Digit sprite; the image is set through the ImageMonoBehaviour base.
+/// </summary>
+public class GameRecipeComboNumber : ImageMonoBehaviour
+{
+	
+	// 起動時のみ1回呼ばれ
+	void Start()
+	{
+	}
+	
+	
+	// 描画が呼ばれるたび呼ばれる
+	void Update()
+	{
+	}
+}

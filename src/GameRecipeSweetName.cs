@@ -1,0 +1,23 @@
+using UnityEngine;
+
+
+/// <summary>
+/// ゲーム レシピ ?nd??b?s????
+/// </summary>
+public class GameRecipeSweetName : ImageMonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	/// <summary>
+	/// Called through SendMessage from the card when it is filled or emptied.
+	/// </summary>
+	private void setEnabled(bool b) {
+		GetComponent<Renderer>().enabled = b;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+/// <summary>
+/// ゲーム ハイスコア ポイント ?え
+/// </summary>
+public class GameScoreHiPointNumber : ImageMonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}

@@ -1,0 +1,57 @@
+using UnityEngine;
+
+//////////////////////////
+// キーボード入力処理
+// 回転停止：選択
+//////////////////////////
+public class KeyGameStop : KeyAction {
+
+	// ゲーム情報
+	private	MainDataGame				game;
+
+	// キーインターバル時間
+	private const float					KEY_INTERVAL = 0.25f;
+
+	/**
+	 * データ設定
+	 */
+	public void setData(CommonData d) {
+		KeyUseData k = new KeyUseData();
+		k.interval = KEY_INTERVAL;
+		k.bVertical = true;
+		k.bOK = true;
+		k.bCancel = true;
+		setData(d.dataKeyMouse, k);
+		game = d.dataGame;
+	}
+	/**
+	 * 選択方向移動（上下）
+	 */
+	protected override void moveSelect(bool loop, int direction) {
+		switch (direction) {
+		case KEY_DIRECTION_UP:
+		{
+			// Menu index is kept within 0..2 for the three items.
+			if (game.selectStop == 0) {
+				if (loop) {
+					game.selectStop = 2;
+				}
+			} else {
+				game.selectStop--;
+			}
+		}
+		break;
+		case KEY_DIRECTION_DOWN:
+		{
+			if (game.selectStop == 2) {
+				if (loop) {
+					game.selectStop = 0;
+				}
+			} else {
+				game.selectStop++;
+			}
+		}
+		break;
+		}
+	}
+}
