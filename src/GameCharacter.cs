@@ -45,16 +45,16 @@ public class GameCharacter : MonoBehaviour {
 		gRu.SendMessage("start");
 
 		// Random.Range with int arguments leaves out the upper bound, so the result is 0 to 2 and
-		// exactly one character gets the start balloon; this relies on BalloonInt mapping PATI,
-		// SIE and RU to 0, 1 and 2.
+		// exactly one character gets the start balloon; this relies on GameConst.CHARACTER_PATI,
+		// CHARACTER_SIE and CHARACTER_RU being 0, 1 and 2.
 		switch ((int)Random.Range(0, 3)) {
-		case (int)CommonValue.BalloonInt.PATI:
+		case GameConst.CHARACTER_PATI:
 			gPati.SendMessage("setStartBalloon");
 			break;
-		case (int)CommonValue.BalloonInt.SIE:
+		case GameConst.CHARACTER_SIE:
 			gSie.SendMessage("setStartBalloon");
 			break;
-		case (int)CommonValue.BalloonInt.RU:
+		case GameConst.CHARACTER_RU:
 			gRu.SendMessage("setStartBalloon");
 			break;
 		}
@@ -98,13 +98,13 @@ public class GameCharacter : MonoBehaviour {
 
 		// Picks one character for the result balloon, using the same 0 to 2 range as start.
 		switch ((int)Random.Range(0, 3)) {
-		case (int)CommonValue.BalloonInt.PATI:
+		case GameConst.CHARACTER_PATI:
 			gPati.SendMessage("setEndBalloon", data.endresult);
 			break;
-		case (int)CommonValue.BalloonInt.SIE:
+		case GameConst.CHARACTER_SIE:
 			gSie.SendMessage("setEndBalloon", data.endresult);
 			break;
-		case (int)CommonValue.BalloonInt.RU:
+		case GameConst.CHARACTER_RU:
 			gRu.SendMessage("setEndBalloon", data.endresult);
 			break;
 		}

@@ -98,7 +98,7 @@ public class GameCharacterPati : ImageMonoBehaviour {
 
 		gSweat.SendMessage("init");
 
-		int character = (int)CommonValue.BalloonInt.PATI;
+		int character = GameConst.CHARACTER_PATI;
 		gBalloon.SendMessage("init", character);
 
 		setImageData(PATI_NORMAL);
@@ -182,14 +182,14 @@ public class GameCharacterPati : ImageMonoBehaviour {
 
 	private void end(int e) {
 		switch (e) {
-		// MASTER and CLEAR share the clear pose, but their balloons differ in setEndBalloon.
-		case (int)CommonValue.EndResult.MASTER:
+		// SUCCESS and HISCORE share the clear pose, but their balloons differ in setEndBalloon.
+		case CommonConst.GAMEEND_SUCCESS:
 			setImageData(PATI_CLEAR);
 			break;
-		case (int)CommonValue.EndResult.CLEAR:
+		case CommonConst.GAMEEND_HISCORE:
 			setImageData(PATI_CLEAR);
 			break;
-		case (int)CommonValue.EndResult.FAIL:
+		case CommonConst.GAMEEND_FAILURE:
 			setImageData(PATI_FAIL);
 			break;
 		}
@@ -197,15 +197,15 @@ public class GameCharacterPati : ImageMonoBehaviour {
 
 	private void setEndBalloon(int e) {
 		switch (e) {
-		case (int)CommonValue.EndResult.MASTER:
-			// MASTER shows SUCCESS and CLEAR shows HISCORE; any other result leaves the balloon as
+		case CommonConst.GAMEEND_SUCCESS:
+			// Each result shows the message of the same name; any other result leaves the balloon as
 			// it was.
 			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_SUCCESS);
 			break;
-		case (int)CommonValue.EndResult.CLEAR:
+		case CommonConst.GAMEEND_HISCORE:
 			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_HISCORE);
 			break;
-		case (int)CommonValue.EndResult.FAIL:
+		case CommonConst.GAMEEND_FAILURE:
 			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_FAILURE);
 			break;
 		}

@@ -13,7 +13,7 @@ public class GameFoodMiddle : MonoBehaviour {
 	void Awake() {
 
 		// Slots sit 0.52 apart on x; slot 3 is at 3 * 0.52 = 1.56. The table must hold at least
-		// DEFINE.MAX_POSITION entries or the loop below indexes past it.
+		// GameConst.FOOD_MIDDLE entries or the loop below indexes past it.
 		POSITION_FOOD_MIDDLE = new Vector3[]{
 			new Vector3(0.0f,0.0f,0.0f),
 			new Vector3(0.52f,0.0f,0.0f),
@@ -27,8 +27,8 @@ public class GameFoodMiddle : MonoBehaviour {
 			new Vector3(4.68f,0.0f,0.0f)
 		};
 
-		gFoodMiddle = new GameObject[DEFINE.MAX_POSITION];
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		gFoodMiddle = new GameObject[GameConst.FOOD_MIDDLE];
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i] = (GameObject)Instantiate(preFoodMiddle);
 			gFoodMiddle[i].transform.parent = transform;
 			gFoodMiddle[i].transform.localPosition = POSITION_FOOD_MIDDLE[i];
@@ -43,7 +43,7 @@ public class GameFoodMiddle : MonoBehaviour {
 
 	void init(MainDataGame d) {
 
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i].SendMessage("init",d.middle[i]);
 			// Slot index becomes the draw order, so later slots render above earlier ones.
 			gFoodMiddle[i].SendMessage("setOrder",i);
@@ -52,14 +52,14 @@ public class GameFoodMiddle : MonoBehaviour {
 
 	void gameStart() {
 		
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i].SendMessage("gameStart");
 		}
 	}
 
 	void turn() {
 
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i].SendMessage("turn");
 		}
 	}
@@ -67,7 +67,7 @@ public class GameFoodMiddle : MonoBehaviour {
 
 	void stop() {
 
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i].SendMessage("stop");
 		}
 	}
@@ -75,7 +75,7 @@ public class GameFoodMiddle : MonoBehaviour {
 
 	void restart() {
 
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i].SendMessage("restart");
 		}
 	}
@@ -83,7 +83,7 @@ public class GameFoodMiddle : MonoBehaviour {
 
 	void over() {
 		
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			// Positions are reset before "over" so each slot redraws from its home spot after any
 			// animation moved it.
 			gFoodMiddle[i].transform.localPosition = POSITION_FOOD_MIDDLE[i];
@@ -93,7 +93,7 @@ public class GameFoodMiddle : MonoBehaviour {
 
 	void end() {
 		
-		for(int i=0;i<DEFINE.MAX_POSITION;++i) {
+		for(int i=0;i<GameConst.FOOD_MIDDLE;++i) {
 			gFoodMiddle[i].SendMessage("end");
 		}
 	}

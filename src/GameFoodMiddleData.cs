@@ -76,7 +76,7 @@ public class GameFoodMiddleData : MonoBehaviour {
 		
 		if(bUpdate) {
 			// Empty slots and slots with current 0 have no move animation, so they are left alone.
-			if(middle.food != DEFINE.NONE_VALUE && middle.current > 0) {
+			if(middle.food != GameConst.FOOD_NONE && middle.current > 0) {
 				if(transform.localPosition.x <= POSITION_FOOD_MIDDLE[middle.after].x) {
 					transform.localPosition = POSITION_FOOD_MIDDLE[middle.after];
 				}
@@ -87,7 +87,7 @@ public class GameFoodMiddleData : MonoBehaviour {
 
 
 	void setOrder(int i) {
-		gFoodData.GetComponent<Renderer>().sortingOrder = DEFINE.MIDDLE_BASE + i;
+		gFoodData.GetComponent<Renderer>().sortingOrder = GameConst.ORDER_FOOD_MIDDLE + i;
 	}
 
 	//data
@@ -108,7 +108,7 @@ public class GameFoodMiddleData : MonoBehaviour {
 		
 		// Same guard as LateUpdate: only slots holding food with a nonzero current get an
 		// animation name.
-		if(middle.food != DEFINE.NONE_VALUE && middle.current > 0) {
+		if(middle.food != GameConst.FOOD_NONE && middle.current > 0) {
 			CommonFunction.turnAnime(GetComponent<Animation>(),ANIME_NAME[middle.current]);
 		}
 	}

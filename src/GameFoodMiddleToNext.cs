@@ -13,7 +13,7 @@ public class GameFoodMiddleToNext : MonoBehaviour {
 
 	void Awake() {
 		// Uses the first five middle-row offsets, 0.52 apart, one per queue place; needs at least
-		// DEFINE.MAX_NEXT entries.
+		// GameConst.FOOD_NEXT entries.
 		POSITION_FOOD_MTON = new Vector3[]{
 			new Vector3(0.0f,0.0f,0.0f),
 			new Vector3(0.52f,0.0f,0.0f),
@@ -22,8 +22,8 @@ public class GameFoodMiddleToNext : MonoBehaviour {
 			new Vector3(2.08f,0.0f,0.0f)
 		};
 
-		gFoodMiddleNext = new GameObject[DEFINE.MAX_NEXT];
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		gFoodMiddleNext = new GameObject[GameConst.FOOD_NEXT];
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodMiddleNext[i] = (GameObject)Instantiate(preFoodMiddleNext);
 			gFoodMiddleNext[i].transform.parent = transform;
 			gFoodMiddleNext[i].transform.localPosition = POSITION_FOOD_MTON[i];
@@ -41,8 +41,8 @@ public class GameFoodMiddleToNext : MonoBehaviour {
 
 		data = d;
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
-			gFoodMiddleNext[i].SendMessage("setOrder",DEFINE.MIDDLE_TO_NEXT_BASE+i);
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
+			gFoodMiddleNext[i].SendMessage("setOrder",GameConst.ORDER_FOOD_MIDDLE_NEXT+i);
 		}
 	}
 
@@ -52,9 +52,9 @@ public class GameFoodMiddleToNext : MonoBehaviour {
 		// Images are set before animating so a moving piece already shows its food.
 		setFood();
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			// Empty entries get no "turn", so getAnimeName is never asked for a name for them.
-			if(data.middlenext[i].food != DEFINE.NONE_VALUE) {
+			if(data.middlenext[i].food != GameConst.FOOD_NONE) {
 				gFoodMiddleNext[i].SendMessage("turn",data.middlenext[i]);
 			}
 		}
@@ -66,14 +66,14 @@ public class GameFoodMiddleToNext : MonoBehaviour {
 
 	void stop() {
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodMiddleNext[i].SendMessage("stop",data.middlenext[i]);
 		}
 	}
 
 	void restart() {
 		
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodMiddleNext[i].SendMessage("restart",data.middlenext[i]);
 		}
 	}
@@ -84,14 +84,14 @@ public class GameFoodMiddleToNext : MonoBehaviour {
 		setFood();
 
 		// Puts pieces back at their start spots after animations moved them.
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodMiddleNext[i].transform.localPosition = POSITION_FOOD_MTON[i];
 		}
 	}
 
 	void setFood () {
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodMiddleNext[i].SendMessage("setImage",data.middlenext[i].food);
 		}
 	}

@@ -53,7 +53,7 @@ public class GameFoodMiddleToNextData : MonoBehaviour {
 
 		CommonFunction.turnAnime(GetComponent<Animation>(),getAnimeName(f));
 		// Draw order follows the target place so the piece layers like the one it lands on.
-		setOrder(DEFINE.MIDDLE_TO_NEXT_BASE+f.after);
+		setOrder(GameConst.ORDER_FOOD_MIDDLE_NEXT+f.after);
 	}
 
 	void stop(StatusFood f) {

@@ -25,8 +25,8 @@ public class GameFoodNext : MonoBehaviour {
 			new Vector3(-0.76f,	-1.36f,	0.0f)
 		};
 
-		gFoodNext = new GameObject[DEFINE.MAX_NEXT];
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		gFoodNext = new GameObject[GameConst.FOOD_NEXT];
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodNext[i] = (GameObject)Instantiate(preFoodNext);
 			gFoodNext[i].transform.parent = transform;
 			gFoodNext[i].transform.localPosition = POSITION_FOOD_NEXT[i];
@@ -49,7 +49,7 @@ public class GameFoodNext : MonoBehaviour {
 
 		data = d;
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodNext[i].SendMessage("setOrder",1100+i);
 		}
 	}
@@ -64,7 +64,7 @@ public class GameFoodNext : MonoBehaviour {
 
 		CommonFunction.turnAnime(GetComponent<Animation>(),ANIME_NAME);
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			// Tumbling entries show no image in setFood and also get no per-piece move.
 			if(!data.next[i].tumble) {
 				gFoodNext[i].SendMessage("turnNext",i);
@@ -89,7 +89,7 @@ public class GameFoodNext : MonoBehaviour {
 			GetComponent<Animation>().Stop(ANIME_NAME);
 		}
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodNext[i].SendMessage("stopNext",i);
 		}
 	}
@@ -102,7 +102,7 @@ public class GameFoodNext : MonoBehaviour {
 			GetComponent<Animation>().Play(ANIME_NAME);
 		}
 		
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodNext[i].SendMessage("restartNext",i);
 		}
 	}
@@ -116,7 +116,7 @@ public class GameFoodNext : MonoBehaviour {
 
 	void setFood () {
 
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			if(data.next[i].tumble) {
 				gFoodNext[i].SendMessage("setImageClear");
 			} else {
@@ -126,14 +126,14 @@ public class GameFoodNext : MonoBehaviour {
 	}
 
 	void clearFood() {
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodNext[i].SendMessage("setImageClear");
 		}
 	}
 
 	void setInitMove() {
 		
-		for(int i=0;i<DEFINE.MAX_NEXT;++i) {
+		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
 			gFoodNext[i].SendMessage("initPosition");
 		}
 	}

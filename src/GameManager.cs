@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Drives the play screen as a state machine over the MainData.GS_* values; each start step fans
+/// Drives the play screen as a state machine over GameConst.SCENE_* values; each start step fans
 /// out to the child groups by SendMessage, and the animation-end callbacks advance to the next
 /// state.
 /// </summary>
@@ -26,7 +26,7 @@ public class GameManager : MonoBehaviour {
     GameObject gEnd;        // ゲーム終了
 
     /// <summary>
-    /// The current state; Update compares it against GS_SAVE to decide when to leave the screen.
+    /// The current state; Update compares it against SCENE_SAVE to decide when to leave the screen.
     /// </summary>
     int scene;
 
@@ -53,9 +53,9 @@ public class GameManager : MonoBehaviour {
     {
         // Start relies on Awake having already filled in common and data, so init must not be
         // moved ahead of findGameObject.
-        common.currentscreen = MainData.GAME;   // 現在の画面を設定
+        common.currentscreen = CommonConst.SCENE_GAME;   // 現在の画面を設定
         init();
-        scene = MainData.GS_IN;
+        scene = GameConst.SCENE_IN;
         theFirst = true;
     }
 
@@ -70,14 +70,14 @@ public class GameManager : MonoBehaviour {
             // The start, end and pause groups are hidden here rather than in Awake, because Awake
             // still needs them active for GameObject.Find to locate them.
             gameEnabledFalse();
-            managerScene(MainData.GS_IN);
+            managerScene(GameConst.SCENE_IN);
         }
 
         // データ保存後の遷移
-        if (scene == MainData.GS_SAVE && common.bMessageOK)
+        if (scene == GameConst.SCENE_SAVE && common.bMessageOK)
         {
             common.bMessageOK = false;
-            managerScene(MainData.GS_CHANGE);
+            managerScene(GameConst.SCENE_CHANGE);
         }
     }
 
@@ -134,7 +134,7 @@ public class GameManager : MonoBehaviour {
         data.card[2].id = common.dataStage [data.stage].middle3;
         data.card[3].id = common.dataStage [data.stage].sweet;
 
-        for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+        for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
             // An id of 0 marks an empty slot, which keeps its reset values.
             if (data.card [i].id == 0) {
                 continue;
@@ -144,7 +144,7 @@ public class GameManager : MonoBehaviour {
             // dataFood[4].
             data.card [i].point = common.dataFood [data.card [i].id - 1].point;
 
-            for (int j = 0; j < MainData.COMP_PART_TYPE; j++) {
+            for (int j = 0; j < CommonConst.ITEM_CARD_FOOD; j++) {
                 data.card [i].food [j] = common.dataFood [data.card [i].id - 1].food [j];
             }
 
@@ -173,7 +173,7 @@ public class GameManager : MonoBehaviour {
         } else {
             GetComponent<AudioSource>().clip = bgm[BGM_2];
         }
-        GetComponent<AudioSource>().volume = MainData.VOL_BGM;
+        GetComponent<AudioSource>().volume = GameConst.VOLUME_BGM;
         GetComponent<AudioSource>().Play();
     }
 
@@ -188,47 +188,47 @@ public class GameManager : MonoBehaviour {
         scene = s;
         switch (scene)
         {
-            case MainData.GS_IN:        // 開始演出
+            case GameConst.SCENE_IN:         // 開始演出
                 startManagerIn();
                 break;
 
-            case MainData.GS_START:     // プレイ開始
+            case GameConst.SCENE_START:      // プレイ開始
                 startManagerStart();
                 break;
 
-            case MainData.GS_GAME:      // プレイ中
+            case GameConst.SCENE_GAME:       // プレイ中
                 startManagerGame();
                 break;
 
-            case MainData.GS_STOP:      // ゲーム中止
+            case GameConst.SCENE_STOP:       // ゲーム中止
                 startManagerStop();
                 break;
 
-            case MainData.GS_RESTART:   // プレイ再開
+            case GameConst.SCENE_RESTART:    // プレイ再開
                 startManagerRestart();
                 break;
 
-            case MainData.GS_OVER:      // プレイ終了
+            case GameConst.SCENE_OVER:       // プレイ終了
                 startManagerOver();
                 break;
 
-            case MainData.GS_END:       // 終了演出
+            case GameConst.SCENE_END:        // 終了演出
                 startManagerEnd();
                 break;
 
-            case MainData.GS_AFTER:     // 終了演出後
+            case GameConst.SCENE_END_AFTER:  // 終了演出後
                 startManagerEndAfter();
                 break;
 
-            case MainData.GS_OUT:       // 退場演出
+            case GameConst.SCENE_OUT:        // 退場演出
                 startManagerOut();
                 break;
 
-            case MainData.GS_SAVE:      // データ保存
+            case GameConst.SCENE_SAVE:       // データ保存
                 startManagerSave();
                 break;
 
-            case MainData.GS_CHANGE:    // 画面遷移
+            case GameConst.SCENE_CHANGE:     // 画面遷移
                 startManagerChange();
                 break;
 
@@ -251,7 +251,7 @@ public class GameManager : MonoBehaviour {
     /// </summary>
     void endManagerIn()
     {
-        managerScene(MainData.GS_START);
+        managerScene(GameConst.SCENE_START);
     }
 
     /**
@@ -267,8 +267,8 @@ public class GameManager : MonoBehaviour {
     }
     void endManagerStart()
     {
-        managerScene(MainData.GS_GAME);
-        // The start group is hidden only after the state has moved to GS_GAME.
+        managerScene(GameConst.SCENE_GAME);
+        // The start group is hidden only after the state has moved to SCENE_GAME.
         gStart.SetActive(false);
     }
 
@@ -285,8 +285,8 @@ public class GameManager : MonoBehaviour {
      */
     void startManagerStop()
     {
-        // While paused the music drops to VOL_BGM_EVENT; restart sets it back to VOL_BGM.
-        GetComponent<AudioSource>().volume = MainData.VOL_BGM_EVENT;
+        // While paused the music drops to VOLUME_BGM_STOP; restart sets it back to VOLUME_BGM.
+        GetComponent<AudioSource>().volume = GameConst.VOLUME_BGM_STOP;
         gMain.SendMessage("startManagerStop");
 
         gStop.SetActive(true);
@@ -298,7 +298,7 @@ public class GameManager : MonoBehaviour {
      */
     void startManagerRestart()
     {
-        GetComponent<AudioSource>().volume = MainData.VOL_BGM;
+        GetComponent<AudioSource>().volume = GameConst.VOLUME_BGM;
         gStop.SetActive(false);
         gMain.SendMessage("startManagerRestart");
     }
@@ -328,7 +328,7 @@ public class GameManager : MonoBehaviour {
     }
     void endManagerEnd()
     {
-        managerScene(MainData.GS_AFTER);
+        managerScene(GameConst.SCENE_END_AFTER);
     }
 
     /**
@@ -344,9 +344,9 @@ public class GameManager : MonoBehaviour {
      */
     void startManagerOut()
     {
-        // Fail and message results share the stop-out animation; every other result uses the
+        // Back-to-menu and retry results share the stop-out animation; every other result uses the
         // normal exit animation.
-        if (data.endresult == MainDataGame.RESULT_FAIL || data.endresult == MainDataGame.RESULT_MESSAGE) {
+        if (data.endresult == CommonConst.GAMEEND_RETMENU || data.endresult == CommonConst.GAMEEND_RESTART) {
             GetComponent<Animation>().Play(MainDataGame.ANIME_GAME_MANAGER_STOP_OUT);
         } else {
             GetComponent<Animation>().Play(MainDataGame.ANIME_GAME_MANAGER_OUT);
@@ -355,7 +355,7 @@ public class GameManager : MonoBehaviour {
     }
     void endManagerOut()
     {
-        managerScene(MainData.GS_SAVE);
+        managerScene(GameConst.SCENE_SAVE);
     }
 
     /**
@@ -363,7 +363,7 @@ public class GameManager : MonoBehaviour {
      */
     void startManagerSave()
     {
-        // Update watches for bMessageOK after this call and then moves to GS_CHANGE.
+        // Update watches for bMessageOK after this call and then moves to SCENE_CHANGE.
         common.saveGame ();
     }
 
@@ -373,12 +373,12 @@ public class GameManager : MonoBehaviour {
     void startManagerChange()
     {
 
-        // A message result reloads the game scene, which starts the same stage again; every other
-        // result returns to the menu with forscreen set to GAME.
-        if (data.endresult == MainDataGame.RESULT_MESSAGE) {
+        // A restart result reloads the game scene, which starts the same stage again; every other
+        // result returns to the menu with forscreen set to SCENE_GAME.
+        if (data.endresult == CommonConst.GAMEEND_RESTART) {
             SceneManager.LoadScene ("game");
         } else {
-            common.forscreen = MainData.GAME;
+            common.forscreen = CommonConst.SCENE_GAME;
             SceneManager.LoadScene ("menu");
         }
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Lays out one recipe card per MainData.COMP_PART_CARD slot and forwards each command to all of
+/// Lays out one recipe card per CommonConst.ITEM_CARD slot and forwards each command to all of
 /// them.
 /// </summary>
 public class GameRecipe : MonoBehaviour {
@@ -14,19 +14,19 @@ public class GameRecipe : MonoBehaviour {
 	
 	// リソース
 	public GameObject  preRecipe;								// インスペクターからの参照
-	GameObject []  gRecipe = new GameObject[MainData.COMP_PART_CARD];			// レジピ
+	GameObject []  gRecipe = new GameObject[CommonConst.ITEM_CARD];			// レジピ
 	
 	
 	
 	// 起動時のみ1回呼ばれ
 	void Awake()
 	{
-		// Cards are placed 1.48 apart; this holds four positions, so COMP_PART_CARD must not
+		// Cards are placed 1.48 apart; this holds four positions, so ITEM_CARD must not
 		// exceed four.
 		POSITION_RECIPE = new Vector3[] {new Vector3(0.0f, 0.0f, 0.0f), new Vector3(1.48f, 0.0f, 0.0f), 
 			new Vector3(2.96f, 0.0f, 0.0f), new Vector3(4.44f, 0.0f, 0.0f)};
 		
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe [i] = Instantiate(preRecipe) as GameObject;
 			gRecipe [i].transform.parent = transform;
 			gRecipe [i].transform.localPosition = POSITION_RECIPE [i];
@@ -37,7 +37,7 @@ public class GameRecipe : MonoBehaviour {
 	void Start()
 	{
 
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			// Sent in Start, after every card exists, so each card knows its slot number.
 			gRecipe[i].SendMessage ("setIndex", i);
 		}
@@ -55,7 +55,7 @@ public class GameRecipe : MonoBehaviour {
 	 */
 	void init(MainDataGame d)
 	{
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe [i].SendMessage ("init", d);
 		}
 	}
@@ -64,7 +64,7 @@ public class GameRecipe : MonoBehaviour {
 	 */
 	void sync()
 	{
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe [i].SendMessage ("sync");
 		}
 	}
@@ -74,7 +74,7 @@ public class GameRecipe : MonoBehaviour {
 	 */
 	void turn()
 	{
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe[i].SendMessage ("turn");
 		}
 	}
@@ -83,7 +83,7 @@ public class GameRecipe : MonoBehaviour {
 	 */
 	void turnHalf()
 	{
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe[i].SendMessage ("turnHalf");
 		}
 	}
@@ -93,7 +93,7 @@ public class GameRecipe : MonoBehaviour {
 	 */
 	void stop()
 	{
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe[i].SendMessage ("stop");
 		}
 	}
@@ -103,7 +103,7 @@ public class GameRecipe : MonoBehaviour {
 	 */
 	void restart()
 	{
-		for (int i = 0; i < MainData.COMP_PART_CARD; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD; i++) {
 			gRecipe[i].SendMessage ("restart");
 		}
 	}

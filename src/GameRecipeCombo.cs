@@ -95,10 +95,10 @@ public class GameRecipeCombo : MonoBehaviour {
 	void turn(int c)
 	{
 		// Plays only when the count has changed and is above RECIPE_COMBO_IMAGE; the value is
-		// capped at RECIPE_COMBO_LIMIT.
+		// capped at MAX_RECIPE_COMBO.
 		if (wCombo != c && c > MainData.RECIPE_COMBO_IMAGE) {
-			if (c > MainData.RECIPE_COMBO_LIMIT) {
-				c = MainData.RECIPE_COMBO_LIMIT;
+			if (c > GameConst.MAX_RECIPE_COMBO) {
+				c = GameConst.MAX_RECIPE_COMBO;
 			}
 			startAnimation(c);
 		}

@@ -62,21 +62,21 @@ public class KeyGameMain : KeyAction {
 	 */
 	protected override void moveSelect(bool loop, int direction) {
 		switch (direction) {
-		case KEY_DIRECTION_UP:
+		case MOVE_UP:
 		{
 			// At an edge the cursor wraps only when loop is set; otherwise it stays put.
 			if (game.frame.y == 0) {
 				if (loop) {
-					game.frame.y = STACK_XYH_MAX-1;
+					game.frame.y = GameConst.FOOD_BELT_Y-1;
 				}
 			} else {
 				game.frame.y--;
 			}
 		}
 		break;
-		case KEY_DIRECTION_DOWN:
+		case MOVE_DOWN:
 		{
-			if (game.frame.y == STACK_XYH_MAX-1) {
+			if (game.frame.y == GameConst.FOOD_BELT_Y-1) {
 				if (loop) {
 					game.frame.y = 0;
 				}
@@ -85,20 +85,20 @@ public class KeyGameMain : KeyAction {
 			}
 		}
 		break;
-		case KEY_DIRECTION_LEFT:
+		case MOVE_LEFT:
 		{
 			if (game.frame.x == 0) {
 				if (loop) {
-					game.frame.x = STACK_XYW_MAX-1;
+					game.frame.x = GameConst.FOOD_BELT_X-1;
 				}
 			} else {
 				game.frame.x--;
 			}
 		}
 		break;
-		case KEY_DIRECTION_RIGHT:
+		case MOVE_RIGHT:
 		{
-			if (game.frame.x == STACK_XYW_MAX-1) {
+			if (game.frame.x == GameConst.FOOD_BELT_X-1) {
 				if (loop) {
 					game.frame.x = 0;
 				}
@@ -115,14 +115,14 @@ public class KeyGameMain : KeyAction {
 	public void keyShiftFood(AudioClip[] sound) {
 		// Reset each call; it only holds one value during a swap.
 		wFood = 0;
-		// PUSH is turned into HOLD at once so one key press acts only once.
-		if (data.key[KEY_BUTTON_SELECT_1] == KEY_CODE_PUSH) {
-			data.key[KEY_BUTTON_SELECT_1] = KEY_CODE_HOLD;
+		// PUSH is turned into PUSH_AFTER at once so one key press acts only once.
+		if (data.key[KEY_OK] == CONST_KEY_PUSH) {
+			data.key[KEY_OK] = CONST_KEY_PUSH_AFTER;
 			if (game.frame.select) {
-				// Column mode swaps all STACK_XYH_MAX rows between columns x and sx.
+				// Column mode swaps all GameConst.FOOD_BELT_Y rows between columns x and sx.
 				if (game.frame.extend) {
 					// 入れ替え
-					for (int i=0; i<STACK_XYH_MAX; ++i) {
+					for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 						wFood = game.belt[game.frame.x, i];
 						game.belt[game.frame.x, i] = game.belt[game.frame.sx, i];
 						game.belt[game.frame.sx, i] = wFood;
@@ -144,8 +144,8 @@ public class KeyGameMain : KeyAction {
 				gWaku.SendMessage("setWaku");
 				audio.PlayOneShot(sound[2]);
 			}
-		} else if (data.key[KEY_BUTTON_SELECT_2] == KEY_CODE_PUSH) {
-			data.key[KEY_BUTTON_SELECT_2] = KEY_CODE_HOLD;
+		} else if (data.key[KEY_CANCEL] == CONST_KEY_PUSH) {
+			data.key[KEY_CANCEL] = CONST_KEY_PUSH_AFTER;
 			if (game.frame.select) {
 				game.frame.clearSelect();
 				gWaku.SendMessage("setWaku");

@@ -29,7 +29,7 @@ public class KeyGameStop : KeyAction {
 	 */
 	protected override void moveSelect(bool loop, int direction) {
 		switch (direction) {
-		case KEY_DIRECTION_UP:
+		case MOVE_UP:
 		{
 			// Menu index is kept within 0..2 for the three items.
 			if (game.selectStop == 0) {
@@ -41,7 +41,7 @@ public class KeyGameStop : KeyAction {
 			}
 		}
 		break;
-		case KEY_DIRECTION_DOWN:
+		case MOVE_DOWN:
 		{
 			if (game.selectStop == 2) {
 				if (loop) {

@@ -26,7 +26,7 @@ public class KeyMenuHowto : KeyAction
 	{
 		switch(direction)
 		{
-			case DIRECTION.UP:
+			case KeyAction.MOVE_UP:
 			{
 				// At the first entry UP either wraps to the last one or does nothing, so the index
 				// never drops below HOWTO_START.
@@ -39,7 +39,7 @@ public class KeyMenuHowto : KeyAction
 					menu.selectHowto --;
 				break;
 			}
-			case DIRECTION.DW:
+			case KeyAction.MOVE_DOWN:
 			{
 				// At the last entry DW wraps to the first or stays, keeping the index within 0..6.
 				if(menu.selectHowto == MenuConst.HOWTO_END)

@@ -26,7 +26,7 @@ public class KeyMenuMain : KeyAction
 	{
 		switch(direction)
 		{
-		case DIRECTION.UP:
+		case KeyAction.MOVE_UP:
 		{
 			// UP at the first entry wraps to MAIN_END (4) or stays, so the index never goes
 			// negative.
@@ -39,7 +39,7 @@ public class KeyMenuMain : KeyAction
 				menu.selectMain --;
 			break;
 		}
-		case DIRECTION.DW:
+		case KeyAction.MOVE_DOWN:
 		{
 			// DW at MAIN_END either wraps to MAIN_STAGE or stays put.
 			if(menu.selectMain == MenuConst.MAIN_END)

@@ -28,7 +28,7 @@ public class KeyMenuStage : KeyAction
 	{
 		switch(direction)
 		{
-			case DIRECTION.LT:
+			case KeyAction.MOVE_LEFT:
 			{
 				// On the left column LT only wraps to the same row on the right (for example 2 to
 				// 7), and only when loop is set.
@@ -41,7 +41,7 @@ public class KeyMenuStage : KeyAction
 					menu.selectStage -= 5;
 				break;
 			}
-			case DIRECTION.RT:
+			case KeyAction.MOVE_RIGHT:
 			{
 				// On the right column RT only wraps back to the same row on the left (for example
 				// 7 to 2).
@@ -55,7 +55,7 @@ public class KeyMenuStage : KeyAction
 				break;
 			}
 
-			case DIRECTION.UP:
+			case KeyAction.MOVE_UP:
 			{
 				// 0 and 5 are the top rows of each column, so UP wraps to the bottom of the same
 				// column with +4 (for example 5 to 9).
@@ -69,7 +69,7 @@ public class KeyMenuStage : KeyAction
 					menu.selectStage --;
 				break;
 			}
-			case DIRECTION.DW:
+			case KeyAction.MOVE_DOWN:
 			{
 				// 4 and 9 are the bottom rows, so DW wraps to the top of the same column with -4
 				// (for example 9 to 5).

@@ -7,6 +7,14 @@ using System.Collections;
 /// arrays, which are assigned from outside.
 /// </summary>
 public class MainDataGame {
+	// GameManager's animation clips
+	public const string ANIME_GAME_MANAGER_IN		= "game_manager_in";
+	public const string ANIME_GAME_MANAGER_START	= "game_manager_start";
+	public const string ANIME_GAME_MANAGER_OVER		= "game_manager_over";
+	public const string ANIME_GAME_MANAGER_END		= "game_manager_end";
+	public const string ANIME_GAME_MANAGER_STOP_OUT	= "game_manager_stop_out";
+	public const string ANIME_GAME_MANAGER_OUT		= "game_manager_out";
+
 	// user's data
 
 	public DataFileStage[] fileStage;

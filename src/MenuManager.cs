@@ -40,7 +40,7 @@ public class MenuManager : ImageMonoBehaviour
 	// Use this for initialization
 	private void Start ()
 	{
-		common.currentscreen = GAME_SCREEN_MENU;
+		common.currentscreen = CommonConst.SCENE_MENU;
 	}
 	
 	// Update is called once per frame
@@ -54,10 +54,10 @@ public class MenuManager : ImageMonoBehaviour
 			menuEnabledFalse ();
 
 			// Coming back from a game opens the stage select directly instead of the main screen.
-			if (common.forscreen == GAME_SCREEN_MENU_BACK) {
-				menu = MENU_SCREEN_STAGE;
+			if (common.forscreen == CommonConst.SCENE_GAME) {
+				menu = MenuConst.MENU_STAGE;
 			} else {
-				menu = MENU_SCREEN_MAIN;
+				menu = MenuConst.MENU_MAIN;
 			}
 
 			setImage (menu);
@@ -78,24 +78,24 @@ public class MenuManager : ImageMonoBehaviour
 		startAnimeMenuTitleIn ();
 
 		switch (menu) {
-			case MENU_SCREEN_MAIN:
+			case MenuConst.MENU_MAIN:
 				gMain.SetActive (true);
 				// init must run before the in animation, because it resets the screen's input flag
 				// and data.
 				gMain.SendMessage ("init", common);
 				gMain.SendMessage ("startAnimeMenuMainIn");
 				break;
-			case MENU_SCREEN_STAGE:
+			case MenuConst.MENU_STAGE:
 				gStage.SetActive (true);
 				gStage.SendMessage ("init", common);
 				gStage.SendMessage ("startAnimeMenuStageIn");
 				break;
-			case MENU_SCREEN_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				gHowto.SetActive (true);
 				gHowto.SendMessage ("init", common);
 				gHowto.SendMessage ("startAnimeMenuHowtoIn");
 				break;
-			case MENU_SCREEN_STAFF:
+			case MenuConst.MENU_STAFF:
 				gStaff.SetActive (true);
 				gStaff.SendMessage ("init", common);
 				gStaff.SendMessage ("startAnimeMenuStaffIn");
@@ -113,16 +113,16 @@ public class MenuManager : ImageMonoBehaviour
 		startAnimeMenuTitleOut ();
 
 		switch (menu) {
-			case MENU_SCREEN_MAIN:
+			case MenuConst.MENU_MAIN:
 				gMain.SendMessage ("startAnimeMenuMainOut");
 				break;
-			case MENU_SCREEN_STAGE:
+			case MenuConst.MENU_STAGE:
 				gStage.SendMessage ("startAnimeMenuStageOut");
 				break;
-			case MENU_SCREEN_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				gHowto.SendMessage ("startAnimeMenuHowtoOut");
 				break;
-			case MENU_SCREEN_STAFF:
+			case MenuConst.MENU_STAFF:
 				gStaff.SendMessage ("startAnimeMenuStaffOut");
 				break;
 		}
@@ -176,16 +176,16 @@ public class MenuManager : ImageMonoBehaviour
 	private void startAnimeMenuTitleIn ()
 	{
 		switch (menu) {
-			case MENU_SCREEN_MAIN:
+			case MenuConst.MENU_MAIN:
 				GetComponent<Animation> ().Play ("menu_title_main_in");
 				break;
-			case MENU_SCREEN_STAGE:
+			case MenuConst.MENU_STAGE:
 				GetComponent<Animation> ().Play ("menu_title_stage_in");
 				break;
-			case MENU_SCREEN_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				GetComponent<Animation> ().Play ("menu_title_howto_in");
 				break;
-			case MENU_SCREEN_STAFF:
+			case MenuConst.MENU_STAFF:
 				GetComponent<Animation> ().Play ("menu_title_staff_in");
 				break;
 		}
@@ -195,16 +195,16 @@ public class MenuManager : ImageMonoBehaviour
 	private void eventEndAnimeMenuTitleIn ()
 	{
 		switch (menu) {
-			case MENU_SCREEN_MAIN:
+			case MenuConst.MENU_MAIN:
 				gMain.SendMessage ("eventStartAfter");
 				break;
-			case MENU_SCREEN_STAGE:
+			case MenuConst.MENU_STAGE:
 				gStage.SendMessage ("eventStartAfter");
 				break;
-			case MENU_SCREEN_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				gHowto.SendMessage ("eventStartAfter");
 				break;
-			case MENU_SCREEN_STAFF:
+			case MenuConst.MENU_STAFF:
 				gStaff.SendMessage ("eventStartAfter");
 				break;
 		}
@@ -214,16 +214,16 @@ public class MenuManager : ImageMonoBehaviour
 	private void startAnimeMenuTitleOut ()
 	{
 		switch (menu) {
-			case MENU_SCREEN_MAIN:
+			case MenuConst.MENU_MAIN:
 				GetComponent<Animation> ().Play ("menu_title_main_out");
 				break;
-			case MENU_SCREEN_STAGE:
+			case MenuConst.MENU_STAGE:
 				GetComponent<Animation> ().Play ("menu_title_stage_out");
 				break;
-			case MENU_SCREEN_HOWTO:
+			case MenuConst.MENU_HOWTO:
 				GetComponent<Animation> ().Play ("menu_title_howto_out");
 				break;
-			case MENU_SCREEN_STAFF:
+			case MenuConst.MENU_STAFF:
 				GetComponent<Animation> ().Play ("menu_title_staff_out");
 				break;
 		}
@@ -233,16 +233,16 @@ public class MenuManager : ImageMonoBehaviour
 	private void eventEndAnimeMenuTitleOut ()
 	{
 		switch (toScreen) {
-			case MENU_SCREEN_MAIN:
-			case MENU_SCREEN_STAGE:
-			case MENU_SCREEN_HOWTO:
-			case MENU_SCREEN_STAFF:
+			case MenuConst.MENU_MAIN:
+			case MenuConst.MENU_STAGE:
+			case MenuConst.MENU_HOWTO:
+			case MenuConst.MENU_STAFF:
 				menu = toScreen;
 				managerScreenStart ();
 				break;
-			case MENU_SCREEN_SCENE_GAME:
-			case MENU_SCREEN_SCENE_OPENING:
-			case MENU_SCREEN_SCENE_QUIT:
+			case MenuConst.MENU_TO_GAME:
+			case MenuConst.MENU_TO_OPENING:
+			case MenuConst.MENU_TO_END:
 				gBlack.SendMessage ("startAnimeFadeOut");
 				GetComponent<Animation> ().Play ("menu_bgm_out");
 				break;
@@ -259,21 +259,21 @@ public class MenuManager : ImageMonoBehaviour
 	{
 		// Resetting forscreen means a later return opens the main screen unless the game sets it
 		// to the back value again.
-		common.forscreen = GAME_SCREEN_MENU;
+		common.forscreen = CommonConst.SCENE_MENU;
 
 		GetComponent<AudioSource> ().Stop ();
 
 		switch (toScreen) {
-			case MENU_SCREEN_SCENE_GAME:
+			case MenuConst.MENU_TO_GAME:
 				// The selected stage is copied into the common data before the scene loads, so the
 				// game scene can read it.
 				common.stage = common.dataMenu.selectStage;
 				SceneManager.LoadScene ("game");
 				break;
-			case MENU_SCREEN_SCENE_OPENING:
+			case MenuConst.MENU_TO_OPENING:
 				SceneManager.LoadScene ("opening");
 				break;
-			case MENU_SCREEN_SCENE_QUIT:
+			case MenuConst.MENU_TO_END:
 				Application.Quit ();
 				break;
 		}

@@ -42,7 +42,7 @@ public class MenuStaff : ManagerMenuMonoBehaviour
 				// The flag is cleared at once so a held key cannot request the screen end twice.
 				bMouseEvent = false;
 				GetComponent<AudioSource> ().PlayOneShot (soundCancel);
-				manager.managerScreenEnd (MENU_SCREEN_MAIN);
+				manager.managerScreenEnd (MenuConst.MENU_MAIN);
 			}
 		}
 	}

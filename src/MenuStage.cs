@@ -63,11 +63,11 @@ public class MenuStage : ManagerMenuMonoBehaviour
 				// The flag is cleared at once so only one screen end is requested.
 				bMouseEvent = false;
 				GetComponent<AudioSource> ().PlayOneShot (sound [SOUND_SELECT]);
-				manager.managerScreenEnd (MENU_SCREEN_SCENE_GAME);
+				manager.managerScreenEnd (MenuConst.MENU_TO_GAME);
 			} else if (mStage.mouseCancel () || kStage.keyCancel ()) {
 				bMouseEvent = false;
 				GetComponent<AudioSource> ().PlayOneShot (sound [SOUND_CANCEL]);
-				manager.managerScreenEnd (MENU_SCREEN_MAIN);
+				manager.managerScreenEnd (MenuConst.MENU_MAIN);
 			}
 		}
 	}

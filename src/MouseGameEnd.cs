@@ -20,10 +20,10 @@ public class MouseGameEnd : MouseAction {
 	override protected void mouseActionDetail() {
 		// A press registers only from the released state, so holding the button does not repeat;
 		// release always resets.
-		if (ml == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_LEFT)) {
-			ml = MOUSE_PRESS_NEW;
-		} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_LEFT)) {
-			ml = MOUSE_PRESS_NOT;
+		if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
+			ml = MOUSE_PRESS;
+		} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+			ml = MOUSE_NONE;
 		}
 	}
 	
@@ -39,9 +39,9 @@ public class MouseGameEnd : MouseAction {
 		if (isMouseControl()) {
 			return false;
 		}
-		if (ml == MOUSE_PRESS_NEW) {
+		if (ml == MOUSE_PRESS) {
 			// Moved to OLD so a single press is consumed once.
-			ml = MOUSE_PRESS_OLD;
+			ml = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;

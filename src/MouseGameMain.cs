@@ -103,39 +103,39 @@ public class MouseGameMain : MouseAction {
 		// first match tracks the left button.
 		if (data.overGuide) {
 			// マウスを左ボタンを押下（STOP処理）
-			if (ml == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_LEFT)) {
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
 				ml = MOUSE_PRESS_GUIDE;
-			} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_LEFT)) {
-				ml = MOUSE_PRESS_NOT;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		} else if (data.overSpeedNormal) {
-			if (ml == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_LEFT)) {
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
 				ml = MOUSE_PRESS_SPEED_NORMAL;
-			} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_LEFT)) {
-				ml = MOUSE_PRESS_NOT;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		} else if (data.overSpeedAccel) {
-			if (ml == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_LEFT)) {
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
 				ml = MOUSE_PRESS_SPEED_ACCEL;
-			} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_LEFT)) {
-				ml = MOUSE_PRESS_NOT;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		} else {
 			// A left press on the grid counts only over a cell; the right button counts anywhere
 			// outside the buttons.
 			if (isLeftClick(move)) {
 				// マウスを左ボタンを押下（SELECT処理）
-				if (ml == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_LEFT)) {
-					ml = MOUSE_PRESS_NEW;
-				} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_LEFT)) {
-					ml = MOUSE_PRESS_NOT;
+				if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
+					ml = MOUSE_PRESS;
+				} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+					ml = MOUSE_NONE;
 				}
 			}
 			// マウスを右ボタンを押下（SELECT処理）
-			if (mr == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_RIGHT)) {
-				mr = MOUSE_PRESS_NEW;
-			} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_RIGHT)) {
-				mr = MOUSE_PRESS_NOT;
+			if (mr == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_RIGHT)) {
+				mr = MOUSE_PRESS;
+			} else if (Input.GetMouseButtonUp(MOUSE_RIGHT)) {
+				mr = MOUSE_NONE;
 			}
 		}
 	}
@@ -145,8 +145,8 @@ public class MouseGameMain : MouseAction {
 	private bool isLeftClick(float move) {
 		// Cells are tested from the last row and column backwards and the first hit wins, so
 		// overlapping slanted boxes favour higher indices.
-		for (int y=(STACK_XYH_MAX-1); y>=0; y--) {
-			for (int x=(STACK_XYW_MAX-1); x>=0; x--) {
+		for (int y=(GameConst.FOOD_BELT_Y-1); y>=0; y--) {
+			for (int x=(GameConst.FOOD_BELT_X-1); x>=0; x--) {
 				if (y == 0) {
 					// Cell box origin tracks the belt offset move: x = move + 1.16 - 0.18y +
 					// 0.64x, y = -3.29 - 0.34y, e.g. cell (1,1) at move 0 is (1.62, -3.63).
@@ -176,8 +176,8 @@ public class MouseGameMain : MouseAction {
 
 		// Same scan and geometry as isLeftClick; with no cell hit the cursor keeps its old
 		// position.
-		for (int y=(STACK_XYH_MAX-1); y>=0; y--) {
-			for (int x=(STACK_XYW_MAX-1); x>=0; x--) {
+		for (int y=(GameConst.FOOD_BELT_Y-1); y>=0; y--) {
+			for (int x=(GameConst.FOOD_BELT_X-1); x>=0; x--) {
 				if (y == 0) {
 					if (rect_waku0.isRect(move + 1.24f - 0.18f * y + 0.64f * x - 0.08f, 
 					                      -3.29f - 0.34f * y + 0.13f,  pMouse.x, pMouse.y)) {
@@ -205,13 +205,13 @@ public class MouseGameMain : MouseAction {
 		if (isMouseControl()) {
 			return;
 		}
-		if (ml == MOUSE_PRESS_NEW) {
+		if (ml == MOUSE_PRESS) {
 			// Moved to OLD so one click triggers one select or swap.
-			ml = MOUSE_PRESS_OLD;
+			ml = MOUSE_PRESS_AFTER;
 			if (data.frame.select) {
 				if (data.frame.extend) {
 					// 入れ替え
-					for (int i=0; i<STACK_XYH_MAX; ++i) {
+					for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 						wFood = data.belt[data.frame.x, i];
 						data.belt[data.frame.x, i] = data.belt[data.frame.sx, i];
 						data.belt[data.frame.sx, i] = wFood;
@@ -231,8 +231,8 @@ public class MouseGameMain : MouseAction {
 				gWaku.SendMessage("setWaku");
 				audio.PlayOneShot(sound[2]);
 			}
-		} else if (mr == MOUSE_PRESS_NEW) {
-			mr = MOUSE_PRESS_OLD;
+		} else if (mr == MOUSE_PRESS) {
+			mr = MOUSE_PRESS_AFTER;
 			if (data.frame.select) {
 				data.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
@@ -257,7 +257,7 @@ public class MouseGameMain : MouseAction {
 			return false;
 		}
 		if (ml == MOUSE_PRESS_GUIDE) {
-			ml = MOUSE_PRESS_OLD;
+			ml = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;
@@ -272,7 +272,7 @@ public class MouseGameMain : MouseAction {
 		if (ml == MOUSE_PRESS_SPEED_NORMAL) {
 			// Reset to NOT rather than OLD, and the hover flag is cleared, since the button is
 			// hidden after switching speed.
-			ml = MOUSE_PRESS_NOT;
+			ml = MOUSE_NONE;
 			data.overSpeedNormal = false;
 			return true;
 		}
@@ -286,7 +286,7 @@ public class MouseGameMain : MouseAction {
 			return false;
 		}
 		if (ml == MOUSE_PRESS_SPEED_ACCEL) {
-			ml = MOUSE_PRESS_NOT;
+			ml = MOUSE_NONE;
 			data.overSpeedAccel = false;
 			return true;
 		}

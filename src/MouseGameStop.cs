@@ -27,16 +27,16 @@ public class MouseGameStop : MouseAction {
 	 */
 	override protected void mouseActionDetail() {
 		if (isLeftClick()) {
-			if (ml == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_LEFT)) {
-				ml = MOUSE_PRESS_NEW;
-			} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_LEFT)) {
-				ml = MOUSE_PRESS_NOT;
+			if (ml == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_LEFT)) {
+				ml = MOUSE_PRESS;
+			} else if (Input.GetMouseButtonUp(MOUSE_LEFT)) {
+				ml = MOUSE_NONE;
 			}
 		}
-		if (mr == MOUSE_PRESS_NOT && Input.GetMouseButtonDown(MOUSE_BUTTON_RIGHT)) {
-			mr = MOUSE_PRESS_NEW;
-		} else if (Input.GetMouseButtonUp(MOUSE_BUTTON_RIGHT)) {
-			mr = MOUSE_PRESS_NOT;
+		if (mr == MOUSE_NONE && Input.GetMouseButtonDown(MOUSE_RIGHT)) {
+			mr = MOUSE_PRESS;
+		} else if (Input.GetMouseButtonUp(MOUSE_RIGHT)) {
+			mr = MOUSE_NONE;
 		}
 	}
 	/**
@@ -78,8 +78,8 @@ public class MouseGameStop : MouseAction {
 		if (isMouseControl()) {
 			return false;
 		}
-		if (ml == MOUSE_PRESS_NEW) {
-			ml = MOUSE_PRESS_OLD;
+		if (ml == MOUSE_PRESS) {
+			ml = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;
@@ -95,8 +95,8 @@ public class MouseGameStop : MouseAction {
 		if (isMouseControl()) {
 			return false;
 		}
-		if (mr == MOUSE_PRESS_NEW) {
-			mr = MOUSE_PRESS_OLD;
+		if (mr == MOUSE_PRESS) {
+			mr = MOUSE_PRESS_AFTER;
 			return true;
 		}
 		return false;

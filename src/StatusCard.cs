@@ -54,7 +54,7 @@ public class StatusCard {
 	public bool isCook() {
 		ret = true;
 		for (int i = 0; i < 6; i++) {
-			if (food[i]	!= (int)CommonValue.Food.NONE && !foodcook[i]) {
+			if (food[i]	!= GameConst.FOOD_NONE && !foodcook[i]) {
 				ret = false;
 				break;
 			}

@@ -4,7 +4,7 @@ using UnityEngine;
 /// A food slot; the copy helpers each move only some of the fields and leave the rest as they were.
 /// </summary>
 public class StatusFood {
-	public int food; // CommonValue.Food.NONE ... 
+	public int food; // GameConst.FOOD_NONE ... 
 	public int current;
 	public int after;
 	public int card;

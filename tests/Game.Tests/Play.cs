@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// Every test drives the engine's one set of statics, so none runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// A run of the game through host's scenes, in a data folder of its own, with what it printed.
+public class Play : IDisposable {
+	public readonly string folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+	public readonly List<string> lines = new List<string>();
+	public readonly Host host;
+
+	public Play() {
+		Directory.CreateDirectory(folder);
+		host = new Host(Path.Combine(folder, "Data"), 1);
+		Engine.output = lines.Add;
+		Resources.folder = Path.Combine(AppContext.BaseDirectory, "Resources");
+	}
+
+	public string SavePath {
+		get { return Path.Combine(folder, "Data", "Save", "save.dog"); }
+	}
+
+	// Runs the commands, one a line, and gives what they printed.
+	public List<string> Do(string commands) {
+		int from = lines.Count;
+		foreach(string c in commands.Split('\n')) {
+			Assert.True(host.Do(c), "unknown command " + c);
+		}
+		Assert.Empty(Engine.errors);
+		return lines.GetRange(from, lines.Count - from);
+	}
+
+	public T Find<T>(string path) where T : class {
+		GameObject go = GameObject.Find(path);
+		return go == null ? null : go.GetComponent<T>();
+	}
+
+	public void Dispose() {
+		Engine.output = Console.WriteLine;
+		Directory.Delete(folder, true);
+	}
+}
