@@ -5,8 +5,14 @@ public static class Scenes {
 		case "title":
 			TitleScene.Build();
 			break;
-		default:
-			UnityEngine.Engine.Print("no scene is built for " + scene);
+		case "opening":
+			OpeningScene.Build();
+			break;
+		case "menu":
+			MenuScene.Build();
+			break;
+		case "game":
+			GameScene.Build();
 			break;
 		}
 	}
