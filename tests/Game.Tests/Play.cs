@@ -34,6 +34,17 @@ public class Play : IDisposable {
 		return lines.GetRange(from, lines.Count - from);
 	}
 
+	// Writes save.dog as the game would, with what the test sets in it.
+	public void WriteSave(Action<DataSaveBeltus> set) {
+		DataSaveBeltus save = new DataSaveBeltus();
+		save.version = "0200";
+		set(save);
+		Directory.CreateDirectory(Path.GetDirectoryName(SavePath));
+		new FileOperator().saveFile(SavePath, save.getData(), PASS, 100);
+	}
+
+	public static readonly string PASS = (string)typeof(CommonData).GetField("PASS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
 	public T Find<T>(string path) where T : class {
 		GameObject go = GameObject.Find(path);
 		return go == null ? null : go.GetComponent<T>();
