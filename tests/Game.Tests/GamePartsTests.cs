@@ -11,19 +11,9 @@ public class GamePartsTests {
 	const string SMOKE = "  " + FOOD + "FoodCookToMiddle/preFoodData(Clone)/preFoodSmoke(Clone): preFoodSmoke";
 	const string SIE = "  GameMain/GameCharacter/CharacterSie";
 
-	// The game at that stage, reached as the menu would; the seed decides who gets the balloons (5: Sie).
+	// The game at that stage; the seed decides who gets the balloons (5: Sie).
 	static Play Game(int stage, int seed, Action<CommonData> set = null) {
-		Play p = new Play();
-		new Host(Path.Combine(p.folder, "Data"), seed);
-		p.host.Start();
-		p.Do("wait 0.1");
-		CommonData c = p.Find<CommonData>("GameData");
-		c.stage = stage;
-		if(set != null) {
-			set(c);
-		}
-		Engine.Load("game");
-		return p;
+		return Play.Game(stage, set, seed);
 	}
 
 	static MainDataGame Data(Play p) {

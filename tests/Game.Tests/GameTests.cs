@@ -6,16 +6,9 @@ using Xunit;
 
 // The play screen: turns, cursor and swaps, the end and its save, pause, speed and the witch's cauldron.
 public class GameTests {
-	// The title, then stage `stage` as the menu would start it, played on past the start message.
+	// Stage `stage`, played on past the start message.
 	private static Play Game(int stage, Action<CommonData> set = null) {
-		Play p = new Play();
-		p.host.Start();
-		p.Do("wait 0.1");
-		Common().stage = stage;
-		if(set != null) {
-			set(Common());
-		}
-		Engine.Load("game");
+		Play p = Play.Game(stage, set);
 		p.Do("wait 3.2");
 		return p;
 	}

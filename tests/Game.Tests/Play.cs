@@ -13,9 +13,9 @@ public class Play : IDisposable {
 	public readonly List<string> lines = new List<string>();
 	public readonly Host host;
 
-	public Play() {
+	public Play(int seed = 1) {
 		Directory.CreateDirectory(folder);
-		host = new Host(Path.Combine(folder, "Data"), 1);
+		host = new Host(Path.Combine(folder, "Data"), seed);
 		Engine.output = lines.Add;
 		Resources.folder = Path.Combine(AppContext.BaseDirectory, "Resources");
 	}
@@ -32,6 +32,23 @@ public class Play : IDisposable {
 		}
 		Assert.Empty(Engine.errors);
 		return lines.GetRange(from, lines.Count - from);
+	}
+
+	// A run past the opening that starts stage `stage` from stage select, as a player would; set changes the
+	// game's data once the stage is chosen. The seed decides who gets the balloons.
+	public static Play Game(int stage, Action<CommonData> set = null, int seed = 1) {
+		Play p = new Play(seed);
+		p.WriteSave(s => s.opening = 1);
+		p.host.Start();
+		p.Do("wait 4\nok\nwait 3\nok\nwait 2" + (stage >= 5 ? "\nright" : "") + string.Concat(System.Linq.Enumerable.Repeat("\ndown", stage % 5)) + "\nok");
+		if(set != null) {
+			set(p.Find<CommonData>("GameData"));
+		}
+		for(int i = 0; i < 100 && !p.lines.Contains("scene game"); i++) {
+			p.Do("wait 0.1");
+		}
+		Assert.Equal(stage, p.Find<CommonData>("GameData").stage);
+		return p;
 	}
 
 	// Writes save.dog as the game would, with what the test sets in it.
