@@ -3,8 +3,8 @@ using UnityEngine;
 // The play screen's parts whose classes src/ first lacked, joined to the plain objects that GameScene builds.
 public static class GameParts {
 	// The food sprite that the preFoodData prefabs carry: image[id] for food ids 0 (none) to 37.
-	public static GameObject FoodData(string name) {
-		return Engine.Prefab(Kit.Image<GameSweet>(name, null, 38).gameObject);
+	public static GameObject FoodData(string name, params string[] clips) {
+		return Kit.Prefab(Kit.Image<GameSweet>(name, null, 38).gameObject, clips);
 	}
 
 	// Called at the end of GameScene.Build, before the scene wakes.
@@ -35,7 +35,7 @@ public static class GameParts {
 
 		GameFoodCookToMiddle middle = Add<GameFoodCookToMiddle>(food + "FoodCookToMiddle", "game_food_cook_middle");
 		middle.preFoodData = FoodData("preFoodData");
-		middle.preFoodSmoke = Engine.Prefab(Kit.Image<GameFoodSmoke>("preFoodSmoke", null, 1).gameObject);
+		middle.preFoodSmoke = Kit.PreImage<GameFoodSmoke>("preFoodSmoke", 1);
 		Add<GameFoodBlackCat>(food + "FoodBlackCat").preFoodBlackCat = FoodData("preFoodData", "game_food_blackcat");
 	}
 
@@ -43,9 +43,9 @@ public static class GameParts {
 	private static void JoinInfo() {
 		string info = "GameMain/GameInfo/";
 		Add<GameClearSweet>(info + "GameClear/ClearSweet").preGameSweet = FoodData("preGameSweet");
-		Add<GameClearCount>(info + "GameClear/ClearCount").preClearCount = Digits<GameClearCountNumber>("preClearCount");
-		Add<GameCookCombo>(info + "GameCookComboBonus/CookCombo").preCookCombo = Digits<GameCookComboNumber>("preCookCombo");
-		Add<GameCookCount>(info + "GameCookComboBonus/CookCount").preCookCount = Digits<GameCookCountNumber>("preCookCount");
+		Add<GameClearCount>(info + "GameClear/ClearCount").preClearCount = Kit.PreImage<GameClearCountNumber>("preClearCount", 10);
+		Add<GameCookCombo>(info + "GameCookComboBonus/CookCombo").preCookCombo = Kit.PreImage<GameCookComboNumber>("preCookCombo", 10);
+		Add<GameCookCount>(info + "GameCookComboBonus/CookCount").preCookCombo = Kit.PreImage<GameCookCountNumber>("preCookCount", 10);
 	}
 
 	// Sie wears the same sweat, balloon and smoke as Pati and Ru.
@@ -85,17 +85,5 @@ public static class GameParts {
 		T t = go.AddComponent<T>();
 		t.image = Kit.Sprites(go.name, n);
 		return t;
-	}
-
-	private static GameObject FoodData(string name, params string[] clips) {
-		GameObject go = FoodData(name);
-		if(clips.Length > 0) {
-			Kit.Anim(go, clips);
-		}
-		return go;
-	}
-
-	private static GameObject Digits<T>(string name) where T : ImageMonoBehaviour {
-		return Engine.Prefab(Kit.Image<T>(name, null, 10).gameObject);
 	}
 }

@@ -5,9 +5,7 @@ using UnityEngine;
 // objects here; GameParts joins them.
 public static class GameScene {
 	public static void Build() {
-		GameObject camera = Kit.Obj("Main Camera", null);
-		camera.AddComponent<Camera>();
-		camera.transform.position = new Vector3(4, -3, -10);
+		Kit.Camera();
 
 		GameObject black = Kit.Sprite("GameBlack", null);
 		black.AddComponent<GameBlack>();
@@ -44,17 +42,17 @@ public static class GameScene {
 
 		GameObject part = Kit.Obj("GamePart", main);
 		part.AddComponent<GamePart>();
-		GamePartLine line = Add<GamePartLine>("PartLine", part);
-		line.preLineNormal = Pre(Kit.Sprite("preLineNormal", null), Names("game_line_normal", 1, 16));
-		line.preLineLimit = Pre(Kit.Sprite("preLineLimit", null), Names("game_line_limit", 1, 3));
+		GamePartLine line = Kit.Add<GamePartLine>("PartLine", part);
+		line.preLineNormal = Kit.Prefab(Kit.Sprite("preLineNormal", null), Names("game_line_normal", 1, 16));
+		line.preLineLimit = Kit.Prefab(Kit.Sprite("preLineLimit", null), Names("game_line_limit", 1, 3));
 
 		BuildInfo(main);
 		BuildFood(main);
 
-		GameWaku waku = Add<GameWaku>("GameWaku", main);
+		GameWaku waku = Kit.Add<GameWaku>("GameWaku", main);
 		Kit.Anim(waku.gameObject, "game_waku");
 		GameWakuData wakuData = Kit.Image<GameWakuData>("preWakuData", null, 4);
-		waku.preWakuData = Pre(wakuData.gameObject, "game_waku_turn", "game_waku_in", "game_waku_out");
+		waku.preWakuData = Kit.Prefab(wakuData.gameObject, "game_waku_turn", "game_waku_in", "game_waku_out");
 
 		BuildRecipe(main);
 		BuildKobito(main);
@@ -73,7 +71,7 @@ public static class GameScene {
 		info.AddComponent<GameInfo>();
 		GameObject stage = Kit.Obj("GameStage", info);
 		stage.AddComponent<GameStage>();
-		Add<GameStageNo>("StageNo", stage).preStageNo = PreImage<GameStageNoNumber>("preStageNo", 10);
+		Kit.Add<GameStageNo>("StageNo", stage).preStageNo = Kit.PreImage<GameStageNoNumber>("preStageNo", 10);
 
 		GameObject clear = Kit.Obj("GameClear", info);
 		clear.AddComponent<GameClear>();
@@ -86,21 +84,21 @@ public static class GameScene {
 
 		GameObject score = Kit.Obj("GameScore", info);
 		score.AddComponent<GameScore>();
-		GameScorePoint point = Add<GameScorePoint>("ScorePoint", score);
+		GameScorePoint point = Kit.Add<GameScorePoint>("ScorePoint", score);
 		point.gameObject.AddComponent<AudioSource>();
 		point.sound = Kit.Sound("ScorePoint.sound");
-		point.preScorePoint = PreImage<GameScorePointNumber>("preScorePoint", 10);
+		point.preScorePoint = Kit.PreImage<GameScorePointNumber>("preScorePoint", 10);
 		Kit.Image<GameScoreHiTitle>("ScoreHiTitle", score, 3);
-		Add<GameScoreHiPoint>("ScoreHiPoint", score).preScoreHiPoint = PreImage<GameScoreHiPointNumber>("preScoreHiPoint", 20);
+		Kit.Add<GameScoreHiPoint>("ScoreHiPoint", score).preScoreHiPoint = Kit.PreImage<GameScoreHiPointNumber>("preScoreHiPoint", 20);
 		GameObject plus = Kit.Obj("ScorePlus", score);
 		plus.AddComponent<GameScorePlus>();
 		Kit.Sprite("ScorePlusBalloon", plus);
-		Add<GameScorePlusPoint>("ScorePlusPoint", plus).preScorePlus = PreImage<GameScorePlusPointNumber>("preScorePlus", 11);
+		Kit.Add<GameScorePlusPoint>("ScorePlusPoint", plus).preScorePlus = Kit.PreImage<GameScorePlusPointNumber>("preScorePlus", 11);
 
 		GameObject time = Kit.Obj("GameTime", info);
 		time.AddComponent<GameTime>();
-		GameTimeLimit limit = Add<GameTimeLimit>("TimeLimit", time);
-		limit.preTimeLimit = PreImage<GameTimeLimitNumber>("preTimeLimit", 33);
+		GameTimeLimit limit = Kit.Add<GameTimeLimit>("TimeLimit", time);
+		limit.preTimeLimit = Kit.PreImage<GameTimeLimitNumber>("preTimeLimit", 33);
 		Kit.Clip(Kit.Anim(limit.gameObject), "game_time", 1f, "countTime");
 		GameTimeTrable trable = Kit.Image<GameTimeTrable>("TimeTrable", time, 2);
 		trable.gameObject.AddComponent<AudioSource>();
@@ -119,11 +117,11 @@ public static class GameScene {
 		GameObject food = Kit.Obj("GameFood", main);
 		food.AddComponent<GameFood>();
 		GameFoodNextData next = Pre<GameFoodNextData>("preFoodNext");
-		next.preFoodData = FoodData("game_food_next1", "game_food_next2", "game_food_next4", "game_food_next5");
-		GameFoodNext foodNext = Add<GameFoodNext>("FoodNext", food);
+		next.preFoodData = GameParts.FoodData("preFoodData", "game_food_next1", "game_food_next2", "game_food_next4", "game_food_next5");
+		GameFoodNext foodNext = Kit.Add<GameFoodNext>("FoodNext", food);
 		Kit.Anim(foodNext.gameObject, "game_food_next");
 		foodNext.preFoodNext = next.gameObject;
-		GameFoodNextTumble tumble = Add<GameFoodNextTumble>("FoodNextTumble", food);
+		GameFoodNextTumble tumble = Kit.Add<GameFoodNextTumble>("FoodNextTumble", food);
 		Kit.Anim(tumble.gameObject, "game_food_next_tumble");
 		tumble.preFoodNext = next.gameObject;
 		foreach(string plain in new string[] { "FoodBelt", "FoodBeltToCook", "FoodBeltToStock", "FoodLost", "FoodCookToMiddle", "FoodBlackCat" }) {
@@ -131,20 +129,20 @@ public static class GameScene {
 		}
 
 		GameFoodStockData stock = Pre<GameFoodStockData>("preFoodStock", Names("game_food_stock", 2, 10));
-		stock.preFoodData = FoodData();
-		Add<GameFoodStock>("FoodStock", food).preFoodStock = stock.gameObject;
+		stock.preFoodData = GameParts.FoodData("preFoodData");
+		Kit.Add<GameFoodStock>("FoodStock", food).preFoodStock = stock.gameObject;
 
 		string[] cook = new string[40];
 		for(int i = 0; i < 40; i++) {
 			cook[i] = "game_food_cook" + (i / 4 + 1) % 10 + (i % 4 + 1);
 		}
 		GameFoodStockToCookData stockCook = Pre<GameFoodStockToCookData>("preFoodStockCook", cook);
-		stockCook.preFoodData = FoodData();
-		Add<GameFoodStockToCook>("FoodStockToCook", food).preFoodStockCook = stockCook.gameObject;
+		stockCook.preFoodData = GameParts.FoodData("preFoodData");
+		Kit.Add<GameFoodStockToCook>("FoodStockToCook", food).preFoodStockCook = stockCook.gameObject;
 
 		GameFoodMiddleData middle = Pre<GameFoodMiddleData>("preFoodMiddle", Names("game_food_middle", 2, 10));
-		middle.preFoodData = FoodData();
-		Add<GameFoodMiddle>("FoodMiddle", food).preFoodMiddle = middle.gameObject;
+		middle.preFoodData = GameParts.FoodData("preFoodData");
+		Kit.Add<GameFoodMiddle>("FoodMiddle", food).preFoodMiddle = middle.gameObject;
 
 		string[] middleNext = new string[15];
 		for(int c = 1, n = 0; c <= 5; c++) {
@@ -153,8 +151,8 @@ public static class GameScene {
 			}
 		}
 		GameFoodMiddleToNextData toNext = Pre<GameFoodMiddleToNextData>("preFoodMiddleNext", middleNext);
-		toNext.preFoodData = FoodData();
-		Add<GameFoodMiddleToNext>("FoodMiddleToNext", food).preFoodMiddleNext = toNext.gameObject;
+		toNext.preFoodData = GameParts.FoodData("preFoodData");
+		Kit.Add<GameFoodMiddleToNext>("FoodMiddleToNext", food).preFoodMiddleNext = toNext.gameObject;
 
 		string[] witch = new string[14];
 		for(int i = 0; i < 5; i++) {
@@ -165,23 +163,23 @@ public static class GameScene {
 			}
 		}
 		GameFoodTrableWitchData trable = Pre<GameFoodTrableWitchData>("preFoodTrable", witch);
-		trable.preFoodData = FoodData();
-		Add<GameFoodTrableWitch>("FoodTrableWitch", food).preFoodTrable = trable.gameObject;
+		trable.preFoodData = GameParts.FoodData("preFoodData");
+		Kit.Add<GameFoodTrableWitch>("FoodTrableWitch", food).preFoodTrable = trable.gameObject;
 	}
 
 	private static void BuildRecipe(GameObject main) {
 		GameRecipeData card = Kit.Image<GameRecipeData>("preRecipe", null, 4);
 		GameObject c = card.gameObject;
-		Add<GameRecipeSweet>("RecipeSweet", c).preGameSweet = PreImage<GameSweet>("preGameSweet", 21);
+		Kit.Add<GameRecipeSweet>("RecipeSweet", c).preGameSweet = Kit.PreImage<GameSweet>("preGameSweet", 21);
 		Kit.Image<GameRecipeSweetName>("RecipeSweetName", c, 20);
-		Add<GameRecipePoint>("RecipePoint", c).preRecipePoint = PreImage<GameRecipePointNumber>("preRecipePoint", 11);
+		Kit.Add<GameRecipePoint>("RecipePoint", c).preRecipePoint = Kit.PreImage<GameRecipePointNumber>("preRecipePoint", 11);
 		GameRecipeFoodWaku foodWaku = Kit.Image<GameRecipeFoodWaku>("preFoodWaku", null, 3);
 		Kit.Image<GameRecipeFoodData>("RecipeFoodData", foodWaku.gameObject, 38);
 		Kit.Sprite("RecipeFoodHatena", foodWaku.gameObject);
-		Add<GameRecipeFood>("RecipeFood", c).preFoodWaku = Pre(foodWaku.gameObject);
+		Kit.Add<GameRecipeFood>("RecipeFood", c).preFoodWaku = Kit.Prefab(foodWaku.gameObject);
 		Kit.Image<GameRecipeCookCount>("RecipeCookCount", c, 9);
 
-		GameRecipeCombo combo = Add<GameRecipeCombo>("RecipeCombo", c);
+		GameRecipeCombo combo = Kit.Add<GameRecipeCombo>("RecipeCombo", c);
 		GameRecipeComboDataNumber number = Pre<GameRecipeComboDataNumber>("preRecipeComboNumber");
 		Kit.Anim(Kit.Image<GameRecipeComboNumber>("RecipeComboNumber", number.gameObject, 10).gameObject, "game_recipe_combo2", "game_recipe_combo3");
 		combo.preRecipeComboNumber = number.gameObject;
@@ -191,10 +189,10 @@ public static class GameScene {
 		Kit.Anim(Kit.Image<GameRecipeComboString>("RecipeComboString", text.gameObject, 13).gameObject, textClips);
 		combo.preRecipeComboString = text.gameObject;
 
-		GameRecipeGetPoint getPoint = Add<GameRecipeGetPoint>("RecipeGetPoint", c);
-		getPoint.prePointNumber = PreImage<GameRecipePointNumber>("prePointNumber", 11);
+		GameRecipeGetPoint getPoint = Kit.Add<GameRecipeGetPoint>("RecipeGetPoint", c);
+		getPoint.prePointNumber = Kit.PreImage<GameRecipePointNumber>("prePointNumber", 11);
 		Kit.Sprite("RecipeGetPt", getPoint.gameObject);
-		Add<GameRecipe>("GameRecipe", main).preRecipe = Pre(c);
+		Kit.Add<GameRecipe>("GameRecipe", main).preRecipe = Kit.Prefab(c);
 	}
 
 	// The little helpers: green ones bring the next row, the red one carries dishes back, blue ones fall.
@@ -205,12 +203,12 @@ public static class GameScene {
 
 		GameKobitoGreen green = Kit.Image<GameKobitoGreen>("preKobitoGreen", null, 26);
 		green.preKobitoSweat = sweat;
-		GameKobitoNext next = Add<GameKobitoNext>("KobitoNext", kobito);
+		GameKobitoNext next = Kit.Add<GameKobitoNext>("KobitoNext", kobito);
 		Kit.Anim(next.gameObject, "game_kobito_move_next_start", "game_kobito_move_next_turn");
-		next.preKobitoGreen = Pre(green.gameObject, "game_kobito_next_start", "game_kobito_next_turn", "game_kobito_next_tumble", "game_kobito_next_on", "game_kobito_next_sleep");
-		Kit.Anim(Add<GameKobitoNextTumble>("KobitoNextTumble", kobito).gameObject, "game_kobito_move_tumble");
+		next.preKobitoGreen = Kit.Prefab(green.gameObject, "game_kobito_next_start", "game_kobito_next_turn", "game_kobito_next_tumble", "game_kobito_next_on", "game_kobito_next_sleep");
+		Kit.Anim(Kit.Add<GameKobitoNextTumble>("KobitoNextTumble", kobito).gameObject, "game_kobito_move_tumble");
 
-		GameKobitoMiddle middle = Add<GameKobitoMiddle>("KobitoMiddle", kobito);
+		GameKobitoMiddle middle = Kit.Add<GameKobitoMiddle>("KobitoMiddle", kobito);
 		Kit.Anim(middle.gameObject, "game_kobito_move_middle_start");
 		GameKobitoRed red = Kit.Image<GameKobitoRed>("KobitoRed", middle.gameObject, 16);
 		red.preKobitoSweat = sweat;
@@ -224,11 +222,11 @@ public static class GameScene {
 		Animation a = Kit.Anim(blue.gameObject);
 		Kit.Clip(a, "game_kobito_lost_turn", Kit.CLIP, "0:setImageData=0", "0.25:setImageData=1");
 		Kit.Clip(a, "game_kobito_trable", Kit.CLIP, "0:setImageData=14", "0.25:setImageData=15");
-		GameObject bluePrefab = Pre(blue.gameObject);
-		GameKobitoLost lost = Add<GameKobitoLost>("KobitoLost", kobito);
+		GameObject bluePrefab = Kit.Prefab(blue.gameObject);
+		GameKobitoLost lost = Kit.Add<GameKobitoLost>("KobitoLost", kobito);
 		Kit.Anim(lost.gameObject, "game_kobito_move_lost_turn");
 		lost.preKobitoBlue = bluePrefab;
-		GameKobitoTrable trable = Add<GameKobitoTrable>("KobitoTrable", kobito);
+		GameKobitoTrable trable = Kit.Add<GameKobitoTrable>("KobitoTrable", kobito);
 		Kit.Anim(trable.gameObject, "game_kobito_move_trable");
 		trable.preKobitoBlue = bluePrefab;
 	}
@@ -239,7 +237,7 @@ public static class GameScene {
 		Animation a = Kit.Anim(sweat.gameObject);
 		Kit.Clip(a, "game_kobito_sweat", Kit.CLIP, "0:setImageData=0");
 		Kit.Clip(a, "game_kobito_sweat_pinch", Kit.CLIP, "0:setImageData=1");
-		return Pre(sweat.gameObject);
+		return Kit.Prefab(sweat.gameObject);
 	}
 
 	private static void BuildCharacter(GameObject main) {
@@ -248,8 +246,8 @@ public static class GameScene {
 		GameObject sweat = Sweat();
 		GameCharacterBalloon balloon = Kit.Image<GameCharacterBalloon>("preBalloon", null, 3);
 		Kit.Image<GameCharacterMessage>("CharacterMessage", balloon.gameObject, 12);
-		GameObject balloonPrefab = Pre(balloon.gameObject);
-		GameObject smoke = Pre(Kit.Image<GameCharacterSmoke>("preSmoke", null, 1).gameObject, "game_character_smoke");
+		GameObject balloonPrefab = Kit.Prefab(balloon.gameObject);
+		GameObject smoke = Kit.Prefab(Kit.Image<GameCharacterSmoke>("preSmoke", null, 1).gameObject, "game_character_smoke");
 
 		GameCharacterPati pati = Kit.Image<GameCharacterPati>("CharacterPati", chara, 11);
 		pati.preSweat = sweat;
@@ -280,7 +278,7 @@ public static class GameScene {
 		Kit.Clip(a, "game_stop_out", Kit.CLIP, "endManagerStopOut");
 		GameStopWakuData waku = Kit.Image<GameStopWakuData>("preStopWaku", null, 2);
 		Kit.Image<GameStopWakuTitle>("StopWakuTitle", waku.gameObject, 3);
-		Add<GameStopWaku>("StopWaku", stop).preStopWaku = Pre(waku.gameObject);
+		Kit.Add<GameStopWaku>("StopWaku", stop).preStopWaku = Kit.Prefab(waku.gameObject);
 	}
 
 	private static void BuildStart() {
@@ -288,42 +286,17 @@ public static class GameScene {
 		GameObject line = Kit.Sprite("preBlackLine", null);
 		line.AddComponent<GameBlackLine>();
 		Kit.Anim(line, "game_blackline_start", "game_blackline_end");
-		start.AddComponent<GameStart>().preBlackLine = Pre(line);
+		start.AddComponent<GameStart>().preBlackLine = Kit.Prefab(line);
 		GameObject message = Kit.Obj("GameStartMessage", start);
 		message.AddComponent<GameStartMessage>();
 		GameStartMessageData data = Kit.Image<GameStartMessageData>("StartMessageData", message, 3);
 		Kit.Clip(Kit.Anim(data.gameObject), "game_start_message", 2f, "0:setImageData=0", "0.7:setImageData=1", "1.4:setImageData=2");
 	}
 
-	// An object with the script T under parent.
-	private static T Add<T>(string name, GameObject parent) where T : MonoBehaviour {
-		return Kit.Obj(name, parent).AddComponent<T>();
-	}
-
-	// A prefab with the clips given.
-	private static GameObject Pre(GameObject go, params string[] clips) {
-		if(clips.Length > 0) {
-			Kit.Anim(go, clips);
-		}
-		return Engine.Prefab(go);
-	}
-
 	private static T Pre<T>(string name, params string[] clips) where T : MonoBehaviour {
-		T t = Add<T>(name, null);
-		Pre(t.gameObject, clips);
+		T t = Kit.Add<T>(name, null);
+		Kit.Prefab(t.gameObject, clips);
 		return t;
-	}
-
-	private static GameObject PreImage<T>(string name, int n) where T : ImageMonoBehaviour {
-		return Pre(Kit.Image<T>(name, null, n).gameObject);
-	}
-
-	private static GameObject FoodData(params string[] clips) {
-		GameObject go = GameParts.FoodData("preFoodData");
-		if(clips.Length > 0) {
-			Kit.Anim(go, clips);
-		}
-		return go;
 	}
 
 	// prefix + from .. prefix + to.

@@ -5,6 +5,11 @@ using UnityEngine;
 public static class Kit {
 	public const float CLIP = 0.5f;
 
+	// The main camera: world x 0..8, y -6..0 on the screen.
+	public static void Camera() {
+		Obj("Main Camera", null).AddComponent<UnityEngine.Camera>().transform.position = new Vector3(4, -3, -10);
+	}
+
 	public static GameObject Obj(string name, GameObject parent) {
 		GameObject go = new GameObject(name);
 		if(parent != null) {
@@ -26,6 +31,28 @@ public static class Kit {
 		T t = go.AddComponent<T>();
 		t.image = Sprites(name, n);
 		return t;
+	}
+
+	// An object with the script T, and clips of CLIP seconds with no events.
+	public static T Add<T>(string name, GameObject parent, params string[] clips) where T : MonoBehaviour {
+		GameObject go = Obj(name, parent);
+		if(clips.Length > 0) {
+			Anim(go, clips);
+		}
+		return go.AddComponent<T>();
+	}
+
+	// Takes the object out of the scene as a prefab, with clips of CLIP seconds with no events.
+	public static GameObject Prefab(GameObject go, params string[] clips) {
+		if(clips.Length > 0) {
+			Anim(go, clips);
+		}
+		return Engine.Prefab(go);
+	}
+
+	// A prefab of the script T, whose image holds n blank sprites.
+	public static GameObject PreImage<T>(string name, int n) where T : ImageMonoBehaviour {
+		return Engine.Prefab(Image<T>(name, null, n).gameObject);
 	}
 
 	public static Sprite[] Sprites(string name, int n) {

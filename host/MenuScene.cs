@@ -4,9 +4,7 @@ using UnityEngine;
 // GameData comes on from the title scene.
 public static class MenuScene {
 	public static void Build() {
-		GameObject camera = Kit.Obj("Main Camera", null);
-		camera.AddComponent<Camera>();
-		camera.transform.position = new Vector3(4, -3, -10);
+		Kit.Camera();
 
 		GameObject manager = Kit.Image<MenuManager>("MenuManager", null, 4).gameObject;
 		manager.AddComponent<AudioSource>().clip = Kit.Sound("MenuManager.clip");
@@ -31,65 +29,70 @@ public static class MenuScene {
 	}
 
 	private static void MainScreen() {
-		MenuMain main = Part<MenuMain>("MenuMain", null, false);
+		MenuMain main = Kit.Add<MenuMain>("MenuMain", null);
 		main.gameObject.AddComponent<AudioSource>();
 		main.sound = Kit.Sounds("MenuMain", 2);
 		GameObject waku = Kit.Image<MenuMainWaku>("preMainWaku", null, 2).gameObject;
 		Kit.Image<MenuMainTitle>("MainTitle", waku, 5);
 		Kit.Image<MenuMainEiji>("MainEiji", waku, 10);
 		Kit.Image<MenuMainBowl>("MainBowl", waku, 2);
-		Part<MenuMainWakuFrame>("MainMenuWakuFrame", main.gameObject, false, "menu_main_waku_in", "menu_main_waku_out").preMainWaku = Engine.Prefab(waku);
+		Kit.Add<MenuMainWakuFrame>("MainMenuWakuFrame", main.gameObject, "menu_main_waku_in", "menu_main_waku_out").preMainWaku = Engine.Prefab(waku);
 	}
 
 	private static void StageScreen() {
-		MenuStage stage = Part<MenuStage>("MenuStage", null, false);
+		MenuStage stage = Kit.Add<MenuStage>("MenuStage", null);
 		stage.gameObject.AddComponent<AudioSource>();
 		stage.sound = Kit.Sounds("MenuStage", 3);
 		GameObject sweet = Kit.Image<MenuStageSweetWaku>("preSweetWaku", null, 2).gameObject;
 		Kit.Image<MenuStageSweet>("StageSweet", sweet, 7);
-		Part<MenuStageStand>("StageStand", stage.gameObject, false, "menu_stage_stand_in", "menu_stage_stand_out").preSweetWaku = Engine.Prefab(sweet);
-		GameObject info = Part<MenuStageInfo>("StageInfo", stage.gameObject, false, "menu_stage_info_in", "menu_stage_info_out").gameObject;
+		Kit.Add<MenuStageStand>("StageStand", stage.gameObject, "menu_stage_stand_in", "menu_stage_stand_out").preSweetWaku = Engine.Prefab(sweet);
+		GameObject info = Kit.Add<MenuStageInfo>("StageInfo", stage.gameObject, "menu_stage_info_in", "menu_stage_info_out").gameObject;
 
-		MenuStageInfoFix fix = Part<MenuStageInfoFix>("StageInfoFix", info, false);
-		fix.preStageLine = Engine.Prefab(Part<MenuStageLine>("preStageLine", null, true, "menu_stage_line_in").gameObject);
-		GameObject wakuL = Part<MenuStageSubWakuL>("preStageSubWakuL", null, true, "menu_stage_wakul_in").gameObject;
+		MenuStageInfoFix fix = Kit.Add<MenuStageInfoFix>("StageInfoFix", info);
+		fix.preStageLine = Kit.Prefab(Kit.Sprite("preStageLine", null), "menu_stage_line_in");
+		fix.preStageLine.AddComponent<MenuStageLine>();
+		GameObject wakuL = Kit.Sprite("preStageSubWakuL", null);
+		Kit.Anim(wakuL, "menu_stage_wakul_in");
+		wakuL.AddComponent<MenuStageSubWakuL>();
 		Kit.Image<MenuStageSubTitleL>("StageSubTitleL", wakuL, 2);
 		fix.preStageSubWakuL = Engine.Prefab(wakuL);
-		GameObject wakuS = Part<MenuStageSubWakuS>("preStageSubWakuS", null, true, "menu_stage_wakus_in").gameObject;
+		GameObject wakuS = Kit.Sprite("preStageSubWakuS", null);
+		Kit.Anim(wakuS, "menu_stage_wakus_in");
+		wakuS.AddComponent<MenuStageSubWakuS>();
 		Kit.Image<MenuStageSubTitleS>("StageSubTitleS", wakuS, 5);
 		fix.preStageSubWakuS = Engine.Prefab(wakuS);
 
 		// The figures: digits the code turns on, the combo foods by card id - 1 (ids 1-20).
-		MenuStageInfoVariable variable = Part<MenuStageInfoVariable>("StageInfoVariable", info, false);
+		MenuStageInfoVariable variable = Kit.Add<MenuStageInfoVariable>("StageInfoVariable", info);
 		GameObject v = variable.gameObject;
-		Part<MenuStageNo>("StageNo", v, false).preStageNo = Digits<MenuStageNumber>("preStageNo", 10);
+		Kit.Add<MenuStageNo>("StageNo", v).preStageNo = Digits<MenuStageNumber>("preStageNo", 10);
 		Kit.Image<MenuStageName>("StageName", v, 10);
-		GameObject clear = Part<MenuStageClear>("StageClear", v, false).gameObject;
-		Part<MenuStageClearNo>("StageClearNo", clear, false).preClearNumber = Digits<MenuStageClearNumber>("preClearNumber", 10);
-		Part<MenuStageLimit>("StageLimit", v, false).preLimitNumber = Engine.Prefab(Kit.Image<MenuStageLimitNumber>("preLimitNumber", null, 7).gameObject);
+		GameObject clear = Kit.Add<MenuStageClear>("StageClear", v).gameObject;
+		Kit.Add<MenuStageClearNo>("StageClearNo", clear).preClearNumber = Digits<MenuStageClearNumber>("preClearNumber", 10);
+		Kit.Add<MenuStageLimit>("StageLimit", v).preLimitNumber = Kit.PreImage<MenuStageLimitNumber>("preLimitNumber", 7);
 		GameObject number = Digits<MenuStageComboNumber>("preComboNumber", 12);
-		Part<MenuStageCookCombo>("StageCookCombo", v, false).preComboData = Engine.Prefab(ComboData("preComboData", null, number));
-		GameObject combo = Part<MenuStageCombo>("preSweetCombo", null, false).gameObject;
+		Kit.Add<MenuStageCookCombo>("StageCookCombo", v).preComboData = Engine.Prefab(ComboData("preComboData", null, number));
+		GameObject combo = Kit.Add<MenuStageCombo>("preSweetCombo", null).gameObject;
 		GameObject food = Kit.Image<MenuStageComboWaku>("StageComboWaku", combo, 2).gameObject;
 		Kit.Image<MenuStageComboFood>("StageComboFood", food, 20).GetComponent<Renderer>().enabled = false;
 		ComboData("StageComboData", combo, number);
-		Part<MenuStageSweetCombo>("StageSweetCombo", v, false).preSweetCombo = Engine.Prefab(combo);
-		GameObject point = Part<MenuStagePoint>("prePoint", null, false).gameObject;
+		Kit.Add<MenuStageSweetCombo>("StageSweetCombo", v).preSweetCombo = Engine.Prefab(combo);
+		GameObject point = Kit.Add<MenuStagePoint>("prePoint", null).gameObject;
 		Kit.Sprite("StagePointCrown", point).GetComponent<Renderer>().enabled = false;
-		Part<MenuStagePointData>("StagePointData", point, false).prePointNumber = Digits<MenuStagePointNumber>("prePointNumber", 12);
+		Kit.Add<MenuStagePointData>("StagePointData", point).prePointNumber = Digits<MenuStagePointNumber>("prePointNumber", 12);
 		Kit.Sprite("StagePointOver", point);
 		variable.prePoint = Engine.Prefab(point);
 	}
 
 	private static void HowtoScreen() {
-		MenuHowto howto = Part<MenuHowto>("MenuHowto", null, false, "menu_howto_waku_in", "menu_howto_waku_out");
+		MenuHowto howto = Kit.Add<MenuHowto>("MenuHowto", null, "menu_howto_waku_in", "menu_howto_waku_out");
 		howto.gameObject.AddComponent<AudioSource>();
 		howto.sound = Kit.Sounds("MenuHowto", 2);
-		GameObject pieces = Part<MenuHowtoBase>("preBase", null, false).gameObject;
+		GameObject pieces = Kit.Add<MenuHowtoBase>("preBase", null).gameObject;
 		Kit.Image<MenuHowtoImage>("HowtoImage", pieces, 14);
 		Kit.Image<MenuHowtoData>("HowtoData", pieces, 14);
 		Kit.Image<MenuHowtoCharacter>("HowtoCharacter", pieces, 14);
-		MenuHowtoMain page = Part<MenuHowtoMain>("preHowtoMain", null, false);
+		MenuHowtoMain page = Kit.Add<MenuHowtoMain>("preHowtoMain", null);
 		Kit.Image<MenuHowtoName>("HowtoName", page.gameObject, 4);
 		page.preBase = Engine.Prefab(pieces);
 		howto.preHowtoMain = Engine.Prefab(page.gameObject);
@@ -99,52 +102,43 @@ public static class MenuScene {
 			Kit.Anim(waku, "menu_howto_waku_in" + i, "menu_howto_waku_out" + i);
 		}
 		Kit.Image<MenuHowtoTitle>("HowtoTitle", waku, 7);
-		Part<MenuHowtoMenuWaku>("HowtoMenuWaku", howto.gameObject, false).preHowtoWaku = Engine.Prefab(waku);
+		Kit.Add<MenuHowtoMenuWaku>("HowtoMenuWaku", howto.gameObject).preHowtoWaku = Engine.Prefab(waku);
 	}
 
 	private static void StaffScreen() {
-		MenuStaff staff = Part<MenuStaff>("MenuStaff", null, false);
+		MenuStaff staff = Kit.Add<MenuStaff>("MenuStaff", null);
 		staff.gameObject.AddComponent<AudioSource>();
 		staff.soundCancel = Kit.Sound("MenuStaff.soundCancel");
 
-		GameObject data = Part<MenuStaffMainData>("StaffMainData", staff.gameObject, false).gameObject;
-		GameObject credit = Engine.Prefab(Kit.Image<MenuStaffData>("preStaffData", null, 10).gameObject);
-		Part<MenuStaffMainDataL>("StaffMainDataL", data, false, "menu_staff_data_l_in", "menu_staff_data_l_out").preStaffData = credit;
-		Part<MenuStaffMainDataR>("StaffMainDataR", data, false, "menu_staff_data_r_in", "menu_staff_data_r_out").preStaffData = credit;
+		GameObject data = Kit.Add<MenuStaffMainData>("StaffMainData", staff.gameObject).gameObject;
+		GameObject credit = Kit.PreImage<MenuStaffData>("preStaffData", 10);
+		Kit.Add<MenuStaffMainDataL>("StaffMainDataL", data, "menu_staff_data_l_in", "menu_staff_data_l_out").preStaffData = credit;
+		Kit.Add<MenuStaffMainDataR>("StaffMainDataR", data, "menu_staff_data_r_in", "menu_staff_data_r_out").preStaffData = credit;
 
 		// The figures walk in, then one at a time, at random, plays its loop.
-		GameObject kobito = Part<MenuStaffMainKobito>("StaffMainKobito", staff.gameObject, false).gameObject;
+		GameObject kobito = Kit.Add<MenuStaffMainKobito>("StaffMainKobito", staff.gameObject).gameObject;
 		GameObject figure = Kit.Image<MenuStaffKobito>("preStaffKobito", null, 6).gameObject;
 		Animation a = Kit.Anim(figure, "menu_staff_kobito_l_in", "menu_staff_kobito_r_in", "menu_staff_kobito_l_out", "menu_staff_kobito_r_out", "menu_staff_kobito_rt_out");
 		Kit.Clip(a, "menu_staff_kobito_loop", Kit.CLIP, "eventEndAnimeStaffKobitoLoop");
 		Engine.Prefab(figure);
-		MenuStaffMainKobitoL left = Part<MenuStaffMainKobitoL>("StaffMainKobitoL", kobito, false, "menu_staff_kobitomove_l_out");
+		MenuStaffMainKobitoL left = Kit.Add<MenuStaffMainKobitoL>("StaffMainKobitoL", kobito, "menu_staff_kobitomove_l_out");
 		Kit.Clip(left.GetComponent<Animation>(), "menu_staff_kobitomove_l_in", Kit.CLIP, "eventEndAnimeMenuStaffIn");
 		left.preStaffKobito = figure;
-		Part<MenuStaffMainKobitoR>("StaffMainKobitoR", kobito, false, "menu_staff_kobitomove_r_in", "menu_staff_kobitomove_r_out").preStaffKobito = figure;
-		Part<MenuStaffMainKobitoRTumble>("StaffMainKobitoRTumble", kobito, false, "menu_staff_kobitomove_rt_out");
-	}
-
-	// An object with the script T, a blank sprite when sprite is set, and clips with no events.
-	private static T Part<T>(string name, GameObject parent, bool sprite, params string[] clips) where T : MonoBehaviour {
-		GameObject go = sprite ? Kit.Sprite(name, parent) : Kit.Obj(name, parent);
-		if(clips.Length > 0) {
-			Kit.Anim(go, clips);
-		}
-		return go.AddComponent<T>();
+		Kit.Add<MenuStaffMainKobitoR>("StaffMainKobitoR", kobito, "menu_staff_kobitomove_r_in", "menu_staff_kobitomove_r_out").preStaffKobito = figure;
+		Kit.Add<MenuStaffMainKobitoRTumble>("StaffMainKobitoRTumble", kobito, "menu_staff_kobitomove_rt_out");
 	}
 
 	// A digit prefab, hidden until the code shows it.
 	private static GameObject Digits<T>(string name, int n) where T : ImageMonoBehaviour {
-		T t = Kit.Image<T>(name, null, n);
-		t.GetComponent<Renderer>().enabled = false;
-		return Engine.Prefab(t.gameObject);
+		GameObject go = Kit.PreImage<T>(name, n);
+		go.GetComponent<Renderer>().enabled = false;
+		return go;
 	}
 
 	// A combo count: two digits under StageComboKeta.
 	private static GameObject ComboData(string name, GameObject parent, GameObject number) {
-		GameObject go = Part<MenuStageComboData>(name, parent, false).gameObject;
-		Part<MenuStageComboKeta>("StageComboKeta", go, false).preComboNumber = number;
+		GameObject go = Kit.Add<MenuStageComboData>(name, parent).gameObject;
+		Kit.Add<MenuStageComboKeta>("StageComboKeta", go).preComboNumber = number;
 		return go;
 	}
 }

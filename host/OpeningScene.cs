@@ -4,9 +4,7 @@ using UnityEngine;
 // fade in, frames, 6 pictures and 10 messages, the scale, fade out.
 public static class OpeningScene {
 	public static void Build() {
-		GameObject camera = Kit.Obj("Main Camera", null);
-		camera.AddComponent<Camera>();
-		camera.transform.position = new Vector3(4, -3, -10);
+		Kit.Camera();
 
 		GameObject manager = Kit.Obj("OpeningManager", null);
 		manager.AddComponent<AudioSource>();

@@ -3,9 +3,7 @@ using UnityEngine;
 // The title scene, with GameData that lives on through every later scene.
 public static class TitleScene {
 	public static void Build() {
-		GameObject camera = Kit.Obj("Main Camera", null);
-		camera.AddComponent<Camera>();
-		camera.transform.position = new Vector3(4, -3, -10);
+		Kit.Camera();
 
 		GameObject data = Kit.Obj("GameData", null);
 		data.AddComponent<AudioSource>();
