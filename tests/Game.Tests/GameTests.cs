@@ -13,10 +13,6 @@ public class GameTests {
 		return p;
 	}
 
-	private static CommonData Common() {
-		return GameObject.Find("GameData").GetComponent<CommonData>();
-	}
-
 	// Runs frames until the turn under way (one play of game_main) is t seconds in.
 	private static void At(Play p, float t) {
 		AnimationState s = p.Find<Animation>("GameMain")["game_main"];
@@ -68,24 +64,8 @@ public class GameTests {
 		return f.ToArray();
 	}
 
-	// What a row of digit sprites shows, its first child the rightmost digit (leftFirst: the leftmost);
-	// image 10 is the comma, or the clock's colon.
 	private static string Number(string path, bool leftFirst = false, string ten = ",") {
-		return Number(GameObject.Find(path).transform, leftFirst, ten);
-	}
-
-	private static string Number(Transform t, bool leftFirst = false, string ten = ",") {
-		string s = "";
-		for(int i = 0; i < t.childCount; i++) {
-			GameObject g = t.GetChild(i).gameObject;
-			if(g.activeInHierarchy && g.GetComponent<Renderer>().enabled) {
-				string n = g.GetComponent<SpriteRenderer>().sprite.name;
-				n = n.Substring(n.IndexOf('[') + 1).TrimEnd(']');
-				n = n == "10" ? ten : n;
-				s = leftFirst ? s + n : n + s;
-			}
-		}
-		return s;
+		return Play.Number(GameObject.Find(path).transform, leftFirst, ten);
 	}
 
 	private static DataSaveBeltus Saved(Play p) {
@@ -102,7 +82,7 @@ public class GameTests {
 	[Fact]
 	public void PlayTurnsTheBeltEachSecondAndTheCursorSwapsCells() {
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			At(p, 0.2f);
 			int time = d.time;
 			int[,] belt = (int[,])d.belt.Clone();
@@ -155,7 +135,7 @@ public class GameTests {
 			Transform cards = GameObject.Find("GameMain/GameRecipe").transform;
 			for(int i = 0; i < 4; i++) {
 				Assert.Equal(d.card[i].point.ToString("N0", System.Globalization.CultureInfo.InvariantCulture),
-					Number(cards.GetChild(i).Find("RecipePoint")));
+					Play.Number(cards.GetChild(i).Find("RecipePoint")));
 			}
 			Assert.Equal(d.clearcount.ToString(), Number("GameMain/GameInfo/GameClear/ClearCount"));
 			Assert.Contains("  GameMain/GameRecipe/preRecipe(Clone)/RecipeCookCount: RecipeCookCount.image[0]", shown);
@@ -166,7 +146,7 @@ public class GameTests {
 	[Fact]
 	public void AClearOrATimeOutShowsItsResultThenSavesAndGoesToStageSelect() {
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			At(p, 0.2f);
 			d.clearcount = 1;
 			Seed(d, Foods(d.card[3], 1));
@@ -177,7 +157,7 @@ public class GameTests {
 			Assert.Equal(CommonConst.GAMEEND_HISCORE, d.endresult);
 			Assert.Contains("  GameEnd/GameEndClearMessage: GameEndClearMessage.image[1]", p.Do("show"));
 			Assert.Contains("scene menu", p.Do("ok\nwait 1.5"));
-			Assert.Equal(CommonConst.SCENE_GAME, Common().forscreen);
+			Assert.Equal(CommonConst.SCENE_GAME, Play.Common.forscreen);
 			DataSaveBeltus s = Saved(p);
 			Assert.Equal(d.score, s.stage[0].hiScore);
 			Assert.Equal(d.maxcookcombo, s.stage[0].maxCookCombo);
@@ -185,7 +165,7 @@ public class GameTests {
 			Assert.Equal(CommonConst.ON, s.food[d.card[3].id - 1]);
 		}
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			d.time = 2;
 			p.Do("wait 6");
 			Assert.Equal(CommonConst.GAMEEND_FAILURE, d.endresult);
@@ -199,7 +179,7 @@ public class GameTests {
 	public void PauseResumesRetriesOrGoesBackToTheMenuWithoutSaving() {
 		using(Play p = Game(0)) {
 			byte[] save = File.ReadAllBytes(p.SavePath);
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			p.Do("space\nwait 1");
 			int time = d.time;
 			p.Do("wait 2");
@@ -212,7 +192,7 @@ public class GameTests {
 			p.Do("click 700 350\nwait 1\ndown");
 			Assert.Equal(GameConst.STOP_RESTART, d.selectStop);
 			Assert.Contains("scene game", p.Do("ok\nwait 2"));
-			Assert.Equal(Common().dataStage[0].time, d.time);
+			Assert.Equal(Play.Common.dataStage[0].time, d.time);
 
 			p.Do("wait 3.5\nspace\nwait 1\nmove 220 170");
 			Assert.Equal(GameConst.STOP_REMENU, d.selectStop);
@@ -224,7 +204,7 @@ public class GameTests {
 	[Fact]
 	public void SpeedRunsPlayFastOrNormalAndPauseKeepsTheChoice() {
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			p.Do("groupright");
 			Assert.Equal(GameConst.TIME_SPEED, Time.timeScale);
 			int time = d.time;
@@ -252,7 +232,7 @@ public class GameTests {
 	[Fact]
 	public void AtTwoMinutesTheBlackCatBringsTheCauldronAndBeltAndClockWaitWhileRuCleans() {
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			At(p, 0.2f);
 			d.clearcount = 99;
 			d.timeelapse = 117;
@@ -281,7 +261,7 @@ public class GameTests {
 	[Fact]
 	public void ATurnCooksWhatTheCardsAllowAndScoresItWithTheCombos() {
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			StatusCard c = d.card[0];
 			At(p, 0.2f);
 			d.cookcombo = 0;
@@ -340,7 +320,7 @@ public class GameTests {
 				stage = c.dataStage[0];
 				c.dataSave.stage[0].hiScore = kind == 0 ? 0 : kind == 1 ? stage.cardpoint : stage.highpoint + 1;
 			})) {
-				MainDataGame d = Common().dataGame;
+				MainDataGame d = Play.Common.dataGame;
 				int target = kind == 0 ? stage.cardpoint : kind == 1 ? stage.highpoint : stage.highpoint + 1;
 				Assert.Equal((cases[i, 3], target), (d.scorehititle, d.scorehipoint));
 				Assert.Equal(target.ToString(), Number("GameMain/GameInfo/GameScore/ScoreHiPoint"));
@@ -369,7 +349,7 @@ public class GameTests {
 			});
 			p.host.Start();
 			p.Do("wait 0.1");
-			CommonData c = Common();
+			CommonData c = Play.Common;
 			MainDataGame d = c.dataGame;
 			d.stage = 2;
 			d.card[0].id = 3;
@@ -418,7 +398,7 @@ public class GameTests {
 	[Fact]
 	public void CursorKeysWrapOnlyOnANewPressAndTheMouseFindsCellsUnlessKeysLead() {
 		using(Play p = Game(0)) {
-			MainDataGame d = Common().dataGame;
+			MainDataGame d = Play.Common.dataGame;
 			At(p, 0.05f);
 			d.frame.x = 0;
 			p.Do("left");

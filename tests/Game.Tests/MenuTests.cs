@@ -11,28 +11,9 @@ public class MenuTests {
 		Play p = new Play();
 		p.host.Start();
 		p.Do("wait 0.1");
-		Common().dataSave.opening = 1;
+		Play.Common.dataSave.opening = 1;
 		p.Do("wait 4\nok\nwait 2.5");
 		return p;
-	}
-
-	private static CommonData Common() {
-		return GameObject.Find("GameData").GetComponent<CommonData>();
-	}
-
-	// What a row of digit sprites shows; the first child is the rightmost digit unless leftFirst.
-	private static string Number(Transform t, bool leftFirst = false) {
-		string s = "";
-		for(int i = 0; i < t.childCount; i++) {
-			GameObject g = t.GetChild(i).gameObject;
-			if(g.activeInHierarchy && g.GetComponent<Renderer>().enabled) {
-				string n = g.GetComponent<SpriteRenderer>().sprite.name;
-				n = n.Substring(n.IndexOf('[') + 1).TrimEnd(']');
-				n = n == "10" ? "," : n == "11" ? "-" : n;
-				s = leftFirst ? s + n : n + s;
-			}
-		}
-		return s;
 	}
 
 	private static Transform Info() {
@@ -53,7 +34,7 @@ public class MenuTests {
 		string[] opened = { "MenuStage", "MenuHowto", "MenuStaff", "scene opening", "quit" };
 		for(int i = 0; i < 5; i++) {
 			using(Play p = Menu()) {
-				MainDataMenu m = Common().dataMenu;
+				MainDataMenu m = Play.Common.dataMenu;
 				if(i == 0) {
 					Assert.Contains("sound MenuMain: MenuMain.sound[1]", p.Do("up"));
 					Assert.Equal(MenuConst.MAIN_END, m.selectMain);
@@ -73,7 +54,7 @@ public class MenuTests {
 					Assert.Contains(opened[i], lines);
 				}
 				if(i == 3) {
-					Assert.Equal(CommonConst.SCENE_MENU, Common().forscreen);
+					Assert.Equal(CommonConst.SCENE_MENU, Play.Common.forscreen);
 				}
 			}
 		}
@@ -83,15 +64,15 @@ public class MenuTests {
 	public void StageSelectShowsEachStageStartsItAndGoesBack() {
 		using(Play p = Menu()) {
 			p.Do("ok\nwait 1.2");
-			Assert.Equal("1", Number(Info().Find("StageNo"), true));
-			Assert.Equal(Comma(Common().dataStage[0].cardpoint), Number(Point(0).Find("StagePointData")));
+			Assert.Equal("1", Play.Number(Info().Find("StageNo"), true));
+			Assert.Equal(Comma(Play.Common.dataStage[0].cardpoint), Play.Number(Point(0).Find("StagePointData")));
 			Assert.False(Point(1).gameObject.activeSelf);
-			Assert.Equal("---,---", Number(Point(2).Find("StagePointData")));
-			Assert.Equal("--", Number(Info().Find("StageCookCombo/preComboData(Clone)/StageComboKeta")));
+			Assert.Equal("---,---", Play.Number(Point(2).Find("StagePointData")));
+			Assert.Equal("--", Play.Number(Info().Find("StageCookCombo/preComboData(Clone)/StageComboKeta")));
 
 			Assert.Contains("sound MenuStage: MenuStage.sound[1]", p.Do("right\nwait 0.1"));
-			Assert.Equal("6", Number(Info().Find("StageNo"), true));
-			Assert.Equal(Common().dataStage[5].clear.ToString(), Number(Info().Find("StageClear/StageClearNo")));
+			Assert.Equal("6", Play.Number(Info().Find("StageNo"), true));
+			Assert.Equal(Play.Common.dataStage[5].clear.ToString(), Play.Number(Info().Find("StageClear/StageClearNo")));
 
 			Assert.Contains("sound MenuStage: MenuStage.sound[2]", p.Do("rclick 400 300\nwait 1.2"));
 			Assert.NotNull(GameObject.Find("MenuMain"));
@@ -101,7 +82,7 @@ public class MenuTests {
 			}
 			Assert.Contains("sound MenuStage: MenuStage.sound[0]", lines);
 			Assert.Contains("scene game", lines);
-			Assert.Equal(5, Common().stage);
+			Assert.Equal(5, Play.Common.stage);
 		}
 	}
 
@@ -147,12 +128,12 @@ public class MenuTests {
 	public void BackFromAGameOpensStageSelectAsItWasLeft() {
 		using(Play p = Menu()) {
 			p.Do("ok\nwait 1.2\nright\ndown\nwait 0.1");
-			Common().forscreen = CommonConst.SCENE_GAME;
+			Play.Common.forscreen = CommonConst.SCENE_GAME;
 			SceneManager.LoadScene("menu");
 			Assert.Contains("scene menu", p.Do("wait 1.5"));
 			Assert.Null(GameObject.Find("MenuMain"));
-			Assert.Equal(6, Common().dataMenu.selectStage);
-			Assert.Equal("7", Number(Info().Find("StageNo"), true));
+			Assert.Equal(6, Play.Common.dataMenu.selectStage);
+			Assert.Equal("7", Play.Number(Info().Find("StageNo"), true));
 			Assert.Equal("preSweetWaku.image[1]", GameObject.Find("StageStand").transform.GetChild(6).GetComponent<SpriteRenderer>().sprite.name);
 			Assert.Contains("sound MenuStage: MenuStage.sound[1]", p.Do("up"));
 		}
@@ -164,7 +145,7 @@ public class MenuTests {
 	public void StageCursorWrapsOnAPressButNotOnARepeat() {
 		using(Play p = Menu()) {
 			p.Do("ok\nwait 1.2");
-			MainDataMenu m = Common().dataMenu;
+			MainDataMenu m = Play.Common.dataMenu;
 			var steps = new (string key, int to)[] { ("up", 4), ("down", 0), ("left", 5), ("up", 9), ("down", 5), ("right", 0) };
 			foreach(var s in steps) {
 				p.Do(s.key);
@@ -184,7 +165,7 @@ public class MenuTests {
 	public void StageMouseSelectsUntilAnArrowTakesOver() {
 		using(Play p = Menu()) {
 			p.Do("ok\nwait 1.2\nmove 230 250");	// over stage 8 (index 7)
-			MainDataMenu m = Common().dataMenu;
+			MainDataMenu m = Play.Common.dataMenu;
 			Assert.Equal(7, m.selectStage);
 			List<string> lines = p.Do("down\nclick 230 250\nwait 0.1");
 			Assert.Equal(8, m.selectStage);
@@ -199,25 +180,25 @@ public class MenuTests {
 	[Fact]
 	public void StageSelectShowsTheSavedRecord() {
 		using(Play p = Menu()) {
-			DataSaveStage record = Common().dataSave.stage[9];
+			DataSaveStage record = Play.Common.dataSave.stage[9];
 			record.hiScore = 9876543;
 			record.maxCookCombo = 12;
 			record.maxRecipeCombo = new int[] { 3, 0, 45, 7 };
-			DataFileStage stage = Common().dataStage[9];
+			DataFileStage stage = Play.Common.dataStage[9];
 			p.Do("ok\nwait 1.2\nleft\nup");
-			Assert.Equal("10", Number(Info().Find("StageNo"), true));
-			Assert.Equal(stage.clear.ToString(), Number(Info().Find("StageClear/StageClearNo")));
+			Assert.Equal("10", Play.Number(Info().Find("StageNo"), true));
+			Assert.Equal(stage.clear.ToString(), Play.Number(Info().Find("StageClear/StageClearNo")));
 			Assert.True(Point(0).Find("StagePointCrown").GetComponent<Renderer>().enabled);
 			Assert.True(Point(1).gameObject.activeSelf);
-			Assert.Equal(Comma(stage.highpoint), Number(Point(1).Find("StagePointData")));
+			Assert.Equal(Comma(stage.highpoint), Play.Number(Point(1).Find("StagePointData")));
 			Assert.Equal(record.hiScore >= stage.highpoint, Point(1).Find("StagePointCrown").GetComponent<Renderer>().enabled);
-			Assert.Equal("9,876,543", Number(Point(2).Find("StagePointData")));
-			Assert.Equal("12", Number(Info().Find("StageCookCombo/preComboData(Clone)/StageComboKeta")));
+			Assert.Equal("9,876,543", Play.Number(Point(2).Find("StagePointData")));
+			Assert.Equal("12", Play.Number(Info().Find("StageCookCombo/preComboData(Clone)/StageComboKeta")));
 			int[] foods = { stage.middle1, stage.middle2, stage.middle3, stage.sweet };
 			string[] combos = { "3", "--", "45", "7" };
 			Transform cards = Info().Find("StageSweetCombo");
 			for(int i = 0; i < 4; i++) {
-				Assert.Equal(combos[i], Number(cards.GetChild(i).Find("StageComboData/StageComboKeta")));
+				Assert.Equal(combos[i], Play.Number(cards.GetChild(i).Find("StageComboData/StageComboKeta")));
 				Assert.Equal("StageComboFood.image[" + (foods[i] - 1) + "]", cards.GetChild(i).Find("StageComboWaku/StageComboFood").GetComponent<SpriteRenderer>().sprite.name);
 			}
 		}

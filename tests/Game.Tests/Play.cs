@@ -62,6 +62,26 @@ public class Play : IDisposable {
 
 	public static readonly string PASS = (string)typeof(CommonData).GetField("PASS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 
+	public static CommonData Common {
+		get { return GameObject.Find("GameData").GetComponent<CommonData>(); }
+	}
+
+	// What a row of digit sprites shows, its first child the rightmost digit (leftFirst: the leftmost);
+	// image 10 is the comma (or the clock's colon: ten), 11 the hyphen.
+	public static string Number(Transform t, bool leftFirst = false, string ten = ",") {
+		string s = "";
+		for(int i = 0; i < t.childCount; i++) {
+			GameObject g = t.GetChild(i).gameObject;
+			if(g.activeInHierarchy && g.GetComponent<Renderer>().enabled) {
+				string n = g.GetComponent<SpriteRenderer>().sprite.name;
+				n = n.Substring(n.IndexOf('[') + 1).TrimEnd(']');
+				n = n == "10" ? ten : n == "11" ? "-" : n;
+				s = leftFirst ? s + n : n + s;
+			}
+		}
+		return s;
+	}
+
 	public T Find<T>(string path) where T : class {
 		GameObject go = GameObject.Find(path);
 		return go == null ? null : go.GetComponent<T>();
