@@ -1392,6 +1392,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 		mEnd.mouseAction();
 		kEnd.keyAction();
 		if(mEnd.mouseOK() || kEnd.keyOK()) {
+			// Cleared first so further presses while leaving are ignored.
+			bEndAfter = false;
 			audio1.PlayOneShot(sound[13]);
 			// OK on the result screen goes to scene 8.
 			manager.managerScene(8);

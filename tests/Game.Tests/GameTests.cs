@@ -170,7 +170,9 @@ public class GameTests {
 			p.Do("wait 6");
 			Assert.Equal(CommonConst.GAMEEND_FAILURE, d.endresult);
 			Assert.Contains("  GameEnd/GameEndLoseMessage/EndLoseMessageData: EndLoseMessageData.image[0]", p.Do("show"));
-			Assert.Contains("scene menu", p.Do("click 400 300\nwait 1.5"));
+			List<string> lines = p.Do("click 400 300\nwait 0.3\nok\nwait 1.5");
+			Assert.Contains("scene menu", lines);
+			Assert.Single(lines, "sound GameMain: GameMain.sound[13]");
 			Assert.Equal(0, Saved(p).stage[0].hiScore);
 		}
 	}
