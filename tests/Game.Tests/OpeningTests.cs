@@ -41,19 +41,21 @@ public class OpeningTests {
 		}
 	}
 
-	// From the menu the guide shows, and OK (here among the frames) or a click (among the messages) skips.
+	// From the menu's Opening entry the guide shows, and OK (here among the frames) or a click (among the
+	// messages) skips back to the menu.
 	[Fact]
 	public void FromTheMenuTheGuideShowsAndOkOrAClickSkips() {
 		using(Play p = new Play()) {
+			p.WriteSave(s => s.opening = 1);
 			p.host.Start();
-			p.Do("wait 1");
+			p.Do("wait 4\nok\nwait 3");
 			foreach(string skip in new[] { "wait 2\nok", "wait 8\nclick 400 300" }) {
-				p.Find<CommonData>("GameData").forscreen = CommonConst.SCENE_MENU;
-				Engine.Load("opening");
+				Assert.Contains("scene opening", p.Do("click 200 155\nwait 1.5"));
 				Assert.Contains("  OpeningGuide: OpeningGuide", p.Do("wait 0.1\nshow"));
 				List<string> lines = p.Do(skip + "\nwait 2");
 				Assert.Contains("sound OpeningManager: OpeningManager.sound", lines);
 				Assert.Contains("scene menu", lines);
+				p.Do("wait 1");
 			}
 		}
 	}
@@ -62,13 +64,14 @@ public class OpeningTests {
 	[Fact]
 	public void OnlyTheFirstViewingWritesTheSave() {
 		using(Play p = new Play()) {
+			p.WriteSave(s => s.opening = 1);
 			p.host.Start();
-			p.Do("wait 1");
+			p.Do("wait 4\nok\nwait 3");
+			Play.Common.dataSave.opening = 0;
 			foreach(bool first in new[] { true, false }) {
 				File.Delete(p.SavePath);
-				p.Find<CommonData>("GameData").forscreen = CommonConst.SCENE_MENU;
-				Engine.Load("opening");
-				Assert.Contains("scene menu", p.Do("wait 3\nok\nwait 2"));
+				Assert.Contains("scene opening", p.Do("click 200 155\nwait 1.5"));
+				Assert.Contains("scene menu", p.Do("wait 3\nok\nwait 3"));
 				Assert.Equal(first, File.Exists(p.SavePath));
 			}
 		}
