@@ -96,7 +96,7 @@ public class FileOperator {
 		byte[] returnData = null;
 
 		//RijndaelManaged
-		RijndaelManaged rijndael = new RijndaelManaged();
+		using RijndaelManaged rijndael = new RijndaelManaged();
 
 		//キーとIVをパスワードから生成
 		generateKeyFromPassword(pass, rijndael.KeySize, out rgbKey, rijndael.BlockSize, out rgbIV, repeat);
@@ -107,7 +107,7 @@ public class FileOperator {
 		bData = System.Text.Encoding.UTF8.GetBytes(data);
 
 		//対称暗号化オブジェクトの作成
-		ICryptoTransform encryptor = rijndael.CreateEncryptor();
+		using ICryptoTransform encryptor = rijndael.CreateEncryptor();
 
 		//byte型配列を暗号化する
 		returnData = encryptor.TransformFinalBlock(bData, 0, bData.Length);
@@ -129,7 +129,7 @@ public class FileOperator {
 		byte[] returnData = null;
 
 		//RijndaelManaged
-		RijndaelManaged rijndael = new RijndaelManaged();
+		using RijndaelManaged rijndael = new RijndaelManaged();
 
 		//キーとIVをパスワードから生成
 		generateKeyFromPassword(pass, rijndael.KeySize, out rgbKey, rijndael.BlockSize, out rgbIV, repeat);
@@ -137,7 +137,7 @@ public class FileOperator {
 		rijndael.IV = rgbIV;
 
 		//対称暗号化オブジェクトの作成
-		ICryptoTransform decryptor = rijndael.CreateDecryptor();
+		using ICryptoTransform decryptor = rijndael.CreateDecryptor();
 
 		//byte型配列を暗号解除
 		returnData = decryptor.TransformFinalBlock(bData, 0, bData.Length);
@@ -163,7 +163,7 @@ public class FileOperator {
 		// With RijndaelManaged defaults of a 256-bit key and 128-bit block, this takes 32 bytes
 		// for the key and then the next 16 bytes for the IV from the same stream. Swapping the two
 		// calls would change both.
-		Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(password, salts);
+		using Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(password, salts);
 
 		//反復処理回数を指定する
 		deriveBytes.IterationCount = repeat;

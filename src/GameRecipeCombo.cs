@@ -94,13 +94,10 @@ public class GameRecipeCombo : MonoBehaviour {
 	 */
 	void turn(int c)
 	{
-		// Plays only when the count has changed and is above RECIPE_COMBO_IMAGE; the value is
-		// capped at MAX_RECIPE_COMBO.
+		// Plays only when the count has changed and is above RECIPE_COMBO_IMAGE; the animation
+		// gets the value capped at MAX_RECIPE_COMBO.
 		if (wCombo != c && c > MainData.RECIPE_COMBO_IMAGE) {
-			if (c > GameConst.MAX_RECIPE_COMBO) {
-				c = GameConst.MAX_RECIPE_COMBO;
-			}
-			startAnimation(c);
+			startAnimation(c > GameConst.MAX_RECIPE_COMBO ? GameConst.MAX_RECIPE_COMBO : c);
 		}
 		// Stores the uncapped value, so repeated calls with the same count do not replay the
 		// animation.

@@ -108,15 +108,15 @@ public class MenuStaffKobito : ImageMonoBehaviour
 			transform.position = MENU_STAFF_END_TUMBLE;
 		}
 
-		imgIndex = i;
-
-		// Image 5 is drawn with an offset of (+0.06, -0.15). The check above keeps the offset from
-		// being applied twice while the image stays 5.
-		if (imgIndex == KOBITO_RIGHT) {
+		// Image 5 is drawn with an offset of (+0.06, -0.15), added only on entering it, so the
+		// offset is not applied twice while the image stays 5.
+		if (i == KOBITO_RIGHT && imgIndex != i) {
 			MENU_STAFF_END_TUMBLE.x = transform.position.x + 0.06f;
 			MENU_STAFF_END_TUMBLE.y = transform.position.y - 0.15f;
 			transform.position = MENU_STAFF_END_TUMBLE;
 		}
+
+		imgIndex = i;
 	}
 
 }

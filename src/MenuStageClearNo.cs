@@ -51,7 +51,7 @@ public class MenuStageClearNo : MonoBehaviour
 			// ones digit.
 			if (wSuji == 0) {
 				gClearNumber [i].GetComponent<Renderer> ().enabled = false;
-				break;
+				continue;
 			}
 
 			// The base is 2 + 8 = 10. For example, 37 gives 7, then 3.

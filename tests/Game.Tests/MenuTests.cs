@@ -185,6 +185,8 @@ public class MenuTests {
 			record.maxCookCombo = 12;
 			record.maxRecipeCombo = new int[] { 3, 0, 45, 7 };
 			DataFileStage stage = Play.Common.dataStage[9];
+			stage.clear = 12;
+			Play.Common.dataStage[5].clear = 0;
 			p.Do("ok\nwait 1.2\nleft\nup");
 			Assert.Equal("10", Play.Number(Info().Find("StageNo"), true));
 			Assert.Equal(stage.clear.ToString(), Play.Number(Info().Find("StageClear/StageClearNo")));
@@ -201,6 +203,9 @@ public class MenuTests {
 				Assert.Equal(combos[i], Play.Number(cards.GetChild(i).Find("StageComboData/StageComboKeta")));
 				Assert.Equal("StageComboFood.image[" + (foods[i] - 1) + "]", cards.GetChild(i).Find("StageComboWaku/StageComboFood").GetComponent<SpriteRenderer>().sprite.name);
 			}
+			// A count of 0 after a two-digit one hides both digits.
+			p.Do("down");
+			Assert.Equal("", Play.Number(Info().Find("StageClear/StageClearNo")));
 		}
 	}
 }
