@@ -100,7 +100,7 @@ public class DataSaveBeltus {
 		}
 		for(var i = 0; i < 10; i++) {
 			if(stage[i].check()) {
-				return true;;
+				return true;
 			}
 		}
 		if(opening > 1) {

@@ -112,9 +112,6 @@ public class FileOperator {
 		//byte型配列を暗号化する
 		returnData = encryptor.TransformFinalBlock(bData, 0, bData.Length);
 
-		//クリア
-		encryptor.Dispose();
-
 		//暗号化したbyte型配列を返す
 		return returnData;
 	}
@@ -141,9 +138,6 @@ public class FileOperator {
 
 		//byte型配列を暗号解除
 		returnData = decryptor.TransformFinalBlock(bData, 0, bData.Length);
-
-		//クリア
-		decryptor.Dispose();
 
 		//byte型配列を文字列に戻す
 		data = System.Text.Encoding.UTF8.GetString(returnData);

@@ -47,7 +47,7 @@ public class GameCharacter : MonoBehaviour {
 		// Random.Range with int arguments leaves out the upper bound, so the result is 0 to 2 and
 		// exactly one character gets the start balloon; this relies on GameConst.CHARACTER_PATI,
 		// CHARACTER_SIE and CHARACTER_RU being 0, 1 and 2.
-		switch ((int)Random.Range(0, 3)) {
+		switch (Random.Range(0, 3)) {
 		case GameConst.CHARACTER_PATI:
 			gPati.SendMessage("setStartBalloon");
 			break;
@@ -97,7 +97,7 @@ public class GameCharacter : MonoBehaviour {
 		gRu.SendMessage("end", data.endresult);
 
 		// Picks one character for the result balloon, using the same 0 to 2 range as start.
-		switch ((int)Random.Range(0, 3)) {
+		switch (Random.Range(0, 3)) {
 		case GameConst.CHARACTER_PATI:
 			gPati.SendMessage("setEndBalloon", data.endresult);
 			break;

@@ -87,15 +87,15 @@ public class GameMain : ManagerGameMonoBehaviour {
 		kEnd = new KeyGameEnd();
 
 		//子どもを取得
-		gPart = ((Transform)transform.Find("GamePart")).gameObject;
-		gInfo = ((Transform)transform.Find("GameInfo")).gameObject;
-		gFood = ((Transform)transform.Find("GameFood")).gameObject;
-		gWaku = ((Transform)transform.Find("GameWaku")).gameObject;
-		gRecipe = ((Transform)transform.Find("GameRecipe")).gameObject;
-		gKobito = ((Transform)transform.Find("GameKobito")).gameObject;
-		gBlackCat = ((Transform)transform.Find("GameBlackCat")).gameObject;
-		gCharacter = ((Transform)transform.Find("GameCharacter")).gameObject;
-		gMove = ((Transform)transform.Find("GameMove")).gameObject;
+		gPart = transform.Find("GamePart").gameObject;
+		gInfo = transform.Find("GameInfo").gameObject;
+		gFood = transform.Find("GameFood").gameObject;
+		gWaku = transform.Find("GameWaku").gameObject;
+		gRecipe = transform.Find("GameRecipe").gameObject;
+		gKobito = transform.Find("GameKobito").gameObject;
+		gBlackCat = transform.Find("GameBlackCat").gameObject;
+		gCharacter = transform.Find("GameCharacter").gameObject;
+		gMove = transform.Find("GameMove").gameObject;
 
 		//初期化
 		dataMiddle = new Queue<int>();

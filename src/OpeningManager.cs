@@ -138,7 +138,7 @@ public class OpeningManager : MonoBehaviour {
 		this.managerAnimation (OpeningManager.SCENE_FADE_OUT);
 	}
 	public void endFadeOut(){
-		this.managerAnimation (OpeningManager.SCENE_MESSAGE);;
+		this.managerAnimation (OpeningManager.SCENE_MESSAGE);
 	}
 	/// <summary>
 	/// Called at the end of each message and picture-change clip. mScene counts the steps. At 1, 3,

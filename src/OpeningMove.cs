@@ -20,7 +20,7 @@ public class OpeningMove : ImageOpeningMonoBehaviour {
 	}
 	private void startAnimeChangePicture(int p){
 		// Only x is reset. y and z keep their current values.
-		this.GetComponent<Renderer> ().transform.position = new Vector3 (1.5f, this.GetComponent<Renderer> ().transform.position.y, this.GetComponent<Renderer> ().transform.position.z);
+		this.transform.position = new Vector3 (1.5f, this.transform.position.y, this.transform.position.z);
 		this.GetComponent<Renderer> ().enabled = true;
 		this.setImage (p);
 		this.GetComponent<Animation> ().Play (this.ANIME_NAME);
