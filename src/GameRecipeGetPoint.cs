@@ -132,8 +132,8 @@ public class GameRecipeGetPoint : MonoBehaviour {
 					gPointNumber[i].SendMessage("setImage",NUMBER_COMMA);
 				}
 				else {
-					wKeta = wSuji % NUMBER_COMMA;
-					wSuji /= NUMBER_COMMA;
+					wKeta = wSuji % 10;
+					wSuji /= 10;
 					gPointNumber[i].SendMessage("setImage",wKeta);
 				}
 				gPointNumber[i].GetComponent<Renderer>().enabled = true;

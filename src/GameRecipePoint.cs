@@ -69,10 +69,9 @@ public class GameRecipePoint : MonoBehaviour {
 					gRecipePoint[i].SendMessage("setImage",NUMBER_COMMA);
 				}
 				else {
-					// Each digit slot takes the lowest remaining digit, NUMBER_COMMA doubling as
-					// the base 10.
-					wKeta = wSuji % NUMBER_COMMA;
-					wSuji /= NUMBER_COMMA;
+					// Each digit slot takes the lowest remaining digit.
+					wKeta = wSuji % 10;
+					wSuji /= 10;
 					gRecipePoint[i].SendMessage("setImage",wKeta);
 				}
 				gRecipePoint[i].GetComponent<Renderer>().enabled = true;

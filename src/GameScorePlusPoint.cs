@@ -97,7 +97,7 @@ public class GameScorePlusPoint : MonoBehaviour {
 		for(int i=0; i<ITEM_SCORE_PLUS; i++) {
 			// Counts digits: i ends at digits minus one, e.g. 345 divides to 0 on i=2 and takes
 			// the third offset.
-			wSuji /= NUMBER_PLUS;
+			wSuji /= 10;
 			if(wSuji == 0) {
 				// Values with more than ten digits do not fit int, so the loop always breaks.
 				transform.localPosition = POSITION_SCORE_PLUS[i];
@@ -121,8 +121,8 @@ public class GameScorePlusPoint : MonoBehaviour {
 				}
 			}
 			else {
-				wKeta = wSuji % NUMBER_PLUS;
-				wSuji /= NUMBER_PLUS;
+				wKeta = wSuji % 10;
+				wSuji /= 10;
 				gScorePlus[i].SendMessage("setImage",wKeta);
 				gScorePlus[i].GetComponent<Renderer>().enabled = true;
 			}

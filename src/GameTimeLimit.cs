@@ -122,17 +122,17 @@ public class GameTimeLimit : MonoBehaviour
 		// Splits seconds into minutes and seconds; e.g. 75 gives 1, colon, 1, 5.
 		wSuji=data.time/60;
 		wSuji1=data.time-(wSuji*60);
-		wKeta2=wSuji1/TIME_COLON;
-		wKeta3=wSuji1%TIME_COLON;
+		wKeta2=wSuji1/10;
+		wKeta3=wSuji1%10;
 		
 		// Each sprite set has 11 images, digits 0 to 9 plus the colon at 10; adding 11 or 22 picks
 		// another set for 30 seconds or less, and for 10 or less.
-		if(data.time<=TIME_COLON){
+		if(data.time<=GameConst.TIME_DANGER){
 			wKeta=wSuji+22;
 			wKeta1=TIME_COLON+22;
 			wKeta2+=22;
 			wKeta3+=22;
-		}else if(data.time<=30){
+		}else if(data.time<=GameConst.TIME_ATTENTION){
 			wKeta=wSuji+11;
 			wKeta1=TIME_COLON+11;
 			wKeta2+=11;

@@ -54,9 +54,9 @@ public class MenuStageClearNo : MonoBehaviour
 				continue;
 			}
 
-			// The base is 2 + 8 = 10. For example, 37 gives 7, then 3.
-			wKeta = wSuji % (ITEM_CLEAR_NUMBER + 8);
-			wSuji /= (ITEM_CLEAR_NUMBER + 8);
+			// For example, 37 gives 7, then 3.
+			wKeta = wSuji % 10;
+			wSuji /= 10;
 
 			gClearNumber [i].SendMessage ("setImage", wKeta);
 			gClearNumber [i].GetComponent<Renderer> ().enabled = true;
