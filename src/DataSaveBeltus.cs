@@ -15,7 +15,7 @@ public class DataSaveBeltus {
 		version = string.Empty;
 		food = new int[20];
 		stage = new DataSaveStage[10];
-		opening = 0;
+		opening = CommonConst.OFF;
 		yobi = string.Empty;
 		for(var i = 0; i < 20; i ++) {
 			food[i] = 0;
@@ -42,10 +42,10 @@ public class DataSaveBeltus {
 			s = line.Substring(324, 1);
 			// Any value other than "1" counts as not seen.
 			if(s != "1") {
-				opening = 0;
+				opening = CommonConst.OFF;
 			}
 			else {
-				opening = 1;
+				opening = CommonConst.ON;
 			}
 			yobi = line.Substring(325, 187);
 		}

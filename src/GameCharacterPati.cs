@@ -64,7 +64,7 @@ public class GameCharacterPati : ImageMonoBehaviour {
 		gSmoke.transform.parent = transform;
 		gSmoke.transform.localPosition = new Vector3(-0.2f, 0, 0);
 		// A high sorting order keeps the smoke drawn in front of the character.
-		gSmoke.GetComponent<Renderer>().sortingOrder	= 850;
+		gSmoke.GetComponent<Renderer>().sortingOrder	= GameConst.ORDER_SMOKE_PATI;
 
 		ANIME_NAME_IN		= "game_character_pati_in";
 		ANIME_NAME_START	= "game_character_pati_start";

@@ -76,9 +76,8 @@ public class GameCharacterRu : ImageMonoBehaviour {
 		gSmoke = Instantiate(preSmoke) as GameObject;
 		gSmoke.transform.parent = this.transform;
 		gSmoke.transform.localPosition = new Vector3(0.0f-0.2f, 0.0f, 0.0f);
-		// Matches GameConst.ORDER_SMOKE_RU, keeping the smoke drawn above the character's own
-		// orders.
-		gSmoke.GetComponent<Renderer>().sortingOrder = 852;
+		// Keeps the smoke drawn above the character's own orders.
+		gSmoke.GetComponent<Renderer>().sortingOrder = GameConst.ORDER_SMOKE_RU;
 
 		ANIME_NAME_IN		= "game_character_ru_in";
 		ANIME_NAME_START	= "game_character_ru_start";
@@ -257,13 +256,13 @@ public class GameCharacterRu : ImageMonoBehaviour {
 
 	// 結果
 	void end (int e) {
-		// Results 1 and 2 share the clear pose; any other value keeps the current pose.
+		// Success and high score share the clear pose; any other value keeps the current pose.
 		switch (e) {
-		case 1:
-		case 2:
+		case CommonConst.GAMEEND_SUCCESS:
+		case CommonConst.GAMEEND_HISCORE:
 			setImageData(RU_CLEAR);
 			break;
-		case 3:
+		case CommonConst.GAMEEND_FAILURE:
 			setImageData(RU_FAIL);
 			break;
 		}
@@ -272,14 +271,14 @@ public class GameCharacterRu : ImageMonoBehaviour {
 	// 終了吹き出し
 	void setEndBalloon (int e) {
 		switch (e) {
-		case 1:
-			gBalloon.SendMessage("setMessage", 1);
+		case CommonConst.GAMEEND_SUCCESS:
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_SUCCESS);
 			break;
-		case 2:
-			gBalloon.SendMessage("setMessage", 2);
+		case CommonConst.GAMEEND_HISCORE:
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_HISCORE);
 			break;
-		case 3:
-			gBalloon.SendMessage("setMessage", 3);
+		case CommonConst.GAMEEND_FAILURE:
+			gBalloon.SendMessage("setMessage", GameCharacterBalloon.MESSAGE_FAILURE);
 			break;
 		}
 	}

@@ -126,15 +126,12 @@ public class GameConst {
 	public const int		KOBITO_R			= 1;
 	public const int		KOBITO_B			= 2;
 
-	/// <summary>
-	/// The first is a percent chance; the other two are one in N.
-	/// </summary>
 	public const int		PERCENT_KOBITO_NEXT_TUMBLE
 												= 1;		// %
 	public const int		PERCENT_KOBITO_NEXT_SLEEP
-												= 4;		// 1/N
+												= 4;		// %
 	public const int		PERCENT_KOBITO_MIDDLE_SLEEP
-												= 10;		// 1/N
+												= 10;		// %
 
 	// 方向
 	public const int		KOBITO_DIRECT_L		= 0;

@@ -24,7 +24,7 @@ public class GameFoodBeltToStock : MonoBehaviour
 	void Awake()
 	{
 		// Must match the slot spacing in GameFoodStock, so after indexes the same positions.
-		POSITION_FOOD_STOCK = new Vector3[10]
+		POSITION_FOOD_STOCK = new Vector3[GameConst.FOOD_STOCK]
 		{new Vector3(0, 0, 0), new Vector3(0.52f, 0, 0), new Vector3(1.04f, 0, 0), 
 			new Vector3(1.56f, 0, 0), new Vector3(2.08f, 0, 0), new Vector3(2.6f, 0, 0), 
 			new Vector3(3.12f, 0, 0), new Vector3(3.64f, 0, 0), new Vector3(4.16f, 0, 0), 
@@ -32,20 +32,20 @@ public class GameFoodBeltToStock : MonoBehaviour
 		};
 		// Each row comes in past the end of the stock row; row 4 joins the stock first, so it
 		// waits nearest.
-		POSITION_FOOD_BELT_STOCK = new Vector3[5]
+		POSITION_FOOD_BELT_STOCK = new Vector3[GameConst.FOOD_BELT_Y]
 		{new Vector3(7.28f, 0, 0), new Vector3(6.76f, 0, 0), new Vector3(6.24f, 0, 0), 
 			new Vector3(5.72f, 0, 0), new Vector3(5.2f, 0, 0)
 		};
 		
-		gFoodBeltStock = new GameObject[5];
-		for (int i = 0; i < 5; i++) {
+		gFoodBeltStock = new GameObject[GameConst.FOOD_BELT_Y];
+		for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i] = Instantiate(preFoodBeltStock) as GameObject;
 			gFoodBeltStock[i].transform.parent = transform;
 			gFoodBeltStock[i].transform.localPosition = POSITION_FOOD_BELT_STOCK[i];
 		}
 		
 		// Slot i holds belt row i (beltstock.current), so it always plays clip i.
-		ANIME_NAME = new string[5]
+		ANIME_NAME = new string[GameConst.FOOD_BELT_Y]
 		{"game_food_belt_stock1", "game_food_belt_stock2", "game_food_belt_stock3", 
 			"game_food_belt_stock4", "game_food_belt_stock5"
 		};
@@ -70,8 +70,8 @@ public class GameFoodBeltToStock : MonoBehaviour
 	/// </summary>
 	void LateUpdate() {
 		if (bUpdate) {
-			for (int i = 0; i < 5; i++) {
-				if (data.beltstock[i].food != 0
+			for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
+				if (data.beltstock[i].food != GameConst.FOOD_NONE
 				    && gFoodBeltStock[i].transform.localPosition.x < POSITION_FOOD_STOCK[data.beltstock[i].after].x) {
 					gFoodBeltStock[i].transform.localPosition = POSITION_FOOD_STOCK[data.beltstock[i].after];
 				}
@@ -84,7 +84,7 @@ public class GameFoodBeltToStock : MonoBehaviour
 	/// </summary>
 	void init(MainDataGame d) {
 		data = d;
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i].GetComponent<Renderer>().sortingOrder = GameConst.ORDER_FOOD_BELT_STOCK + i;
 		}
 	}
@@ -99,15 +99,15 @@ public class GameFoodBeltToStock : MonoBehaviour
 	/// </summary>
 	void turn() {
 		setFood();
-		for (int i = 0; i < 5; i++) {
-			if (data.beltstock[i].food != 0) {
+		for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
+			if (data.beltstock[i].food != GameConst.FOOD_NONE) {
 				CommonFunction.turnAnime(gFoodBeltStock[i].GetComponent<Animation>(), ANIME_NAME[i]);
 			}
 		}
 	}
 	
 	void stop() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			if (gFoodBeltStock[i].GetComponent<Animation>().IsPlaying(ANIME_NAME[i])) {
 				bAnime[i] = true;
 				sTime[i] = gFoodBeltStock[i].GetComponent<Animation>()[ANIME_NAME[i]].time;
@@ -117,7 +117,7 @@ public class GameFoodBeltToStock : MonoBehaviour
 	}
 	
 	void restart() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			if (bAnime[i]) {
 				bAnime[i] = false;
 				gFoodBeltStock[i].GetComponent<Animation>()[ANIME_NAME[i]].time = sTime[i];
@@ -131,7 +131,7 @@ public class GameFoodBeltToStock : MonoBehaviour
 	}
 	
 	void setFood() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_BELT_Y; i++) {
 			gFoodBeltStock[i].SendMessage("setImage", data.beltstock[i].food);
 		}
 	}

@@ -50,7 +50,7 @@ public class GameFoodNext : MonoBehaviour {
 		data = d;
 
 		for(int i=0;i<GameConst.FOOD_NEXT;++i) {
-			gFoodNext[i].SendMessage("setOrder",1100+i);
+			gFoodNext[i].SendMessage("setOrder",GameConst.ORDER_FOOD_NEXT+i);
 		}
 	}
 

@@ -21,13 +21,13 @@ public class GameFoodNextTumble : MonoBehaviour
 	{
 		// Each slot is offset by (-0.19, -0.34) from the one before it, so slot 4 sits at (-0.76,
 		// -1.36).
-		POSITION_FOOD_NEXT = new Vector3[5]
+		POSITION_FOOD_NEXT = new Vector3[GameConst.FOOD_NEXT]
 		{new Vector3(0, 0, 0), new Vector3(-0.19f, -0.34f, 0), new Vector3(-0.38f, -0.68f, 0), 
 			new Vector3(-0.57f, -1.02f, 0), new Vector3(-0.76f, -1.36f, 0)
 		};
 		
-		gFoodNext = new GameObject[5];
-		for (int i = 0; i < 5; i++) {
+		gFoodNext = new GameObject[GameConst.FOOD_NEXT];
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			gFoodNext[i] = Instantiate(preFoodNext) as GameObject;
 			gFoodNext[i].transform.parent = transform;
 			gFoodNext[i].transform.localPosition = POSITION_FOOD_NEXT[i];
@@ -43,8 +43,8 @@ public class GameFoodNextTumble : MonoBehaviour
 	/// </summary>
 	void init(MainDataGame d) {
 		data = d;
-		for (int i = 0; i < 5; i++) {
-			gFoodNext[i].SendMessage("setOrder", 1100 + i);
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
+			gFoodNext[i].SendMessage("setOrder", GameConst.ORDER_FOOD_NEXT + i);
 		}
 	}
 	
@@ -61,7 +61,7 @@ public class GameFoodNextTumble : MonoBehaviour
 		setInitMove();
 		setFood();
 		CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_NAME);
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			// Only slots flagged tumble get their own animation; slot 2 never plays one either
 			// way.
 			if (data.next[i].tumble) {
@@ -87,7 +87,7 @@ public class GameFoodNextTumble : MonoBehaviour
 			sTime = GetComponent<Animation>()[ANIME_NAME].time;
 			GetComponent<Animation>().Stop(ANIME_NAME);
 		}
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			gFoodNext[i].SendMessage("stopNext", i);
 		}
 	}
@@ -98,7 +98,7 @@ public class GameFoodNextTumble : MonoBehaviour
 			GetComponent<Animation>()[ANIME_NAME].time = sTime;
 			GetComponent<Animation>().Play(ANIME_NAME);
 		}
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			gFoodNext[i].SendMessage("restartNext", i);
 		}
 	}
@@ -109,7 +109,7 @@ public class GameFoodNextTumble : MonoBehaviour
 	}
 	
 	void setFood() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			if (data.next[i].tumble) {
 				gFoodNext[i].SendMessage("setImage", data.next[i].food);
 			} else {
@@ -119,13 +119,13 @@ public class GameFoodNextTumble : MonoBehaviour
 	}
 	
 	void clearFood() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			gFoodNext[i].SendMessage("setImageClear");
 		}
 	}
 	
 	void setInitMove() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_NEXT; i++) {
 			gFoodNext[i].SendMessage("initPosition");
 		}
 	}

@@ -22,7 +22,7 @@ public class GameFoodStockData : MonoBehaviour
 	void Awake()
 	{
 		// Must match the slot spacing in GameFoodStock, so after indexes the same positions.
-		POSITION_FOOD_STOCK = new Vector3[10]
+		POSITION_FOOD_STOCK = new Vector3[GameConst.FOOD_STOCK]
 		{new Vector3(0, 0, 0), new Vector3(0.52f, 0, 0), new Vector3(1.04f, 0, 0), 
 			new Vector3(1.56f, 0, 0), new Vector3(2.08f, 0, 0), new Vector3(2.6f, 0, 0), 
 			new Vector3(3.12f, 0, 0), new Vector3(3.64f, 0, 0), new Vector3(4.16f, 0, 0), 
@@ -33,7 +33,7 @@ public class GameFoodStockData : MonoBehaviour
 		gFoodData.transform.localPosition = Vector3.zero;
 		
 		// Index is stock.current; index 0 has no clip, so stop and restart loop from 1.
-		ANIME_NAME = new string[10]
+		ANIME_NAME = new string[GameConst.FOOD_STOCK]
 		{string.Empty, "game_food_stock2", "game_food_stock3", "game_food_stock4", "game_food_stock5", 
 			"game_food_stock6", "game_food_stock7", "game_food_stock8", "game_food_stock9", "game_food_stock10"
 		};
@@ -58,7 +58,7 @@ public class GameFoodStockData : MonoBehaviour
 	/// </summary>
 	void LateUpdate() {
 		// Food 0 or current 0 means no move is pending, so the slot is left alone.
-		if (bUpdate && stock.food != 0 && stock.current > 0) {
+		if (bUpdate && stock.food != GameConst.FOOD_NONE && stock.current > 0) {
 			if (transform.localPosition.x < POSITION_FOOD_STOCK[stock.after].x) {
 				transform.localPosition = POSITION_FOOD_STOCK[stock.after];
 			}
@@ -67,7 +67,7 @@ public class GameFoodStockData : MonoBehaviour
 	
 	void setOrder(int i) {
 		// Gives orders 1400 to 1409 for slots 0 to 9.
-		gFoodData.GetComponent<Renderer>().sortingOrder = 1400 + i;
+		gFoodData.GetComponent<Renderer>().sortingOrder = GameConst.ORDER_FOOD_STOCK + i;
 	}
 	
 	void init(StatusFood s) {
@@ -83,7 +83,7 @@ public class GameFoodStockData : MonoBehaviour
 	/// </summary>
 	void turn() {
 		setFood();
-		if (stock.food != 0 && stock.current > 0) {
+		if (stock.food != GameConst.FOOD_NONE && stock.current > 0) {
 			CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_NAME[stock.current]);
 		}
 	}

@@ -14,15 +14,15 @@ public class GameFoodStockToCook : MonoBehaviour
 	
 	void Awake()
 	{
-		POSITION_FOOD_COOK = new Vector3[10]
+		POSITION_FOOD_COOK = new Vector3[GameConst.FOOD_STOCK]
 		{new Vector3(0, 0, 0), new Vector3(0.52f, 0, 0), new Vector3(1.04f, 0, 0), 
 			new Vector3(1.56f, 0, 0), new Vector3(2.08f, 0, 0), new Vector3(2.6f, 0, 0), 
 			new Vector3(3.12f, 0, 0), new Vector3(3.64f, 0, 0), new Vector3(4.16f, 0, 0), 
 			new Vector3(4.68f, 0, 0)
 		};
 		
-		gFoodStockCook = new GameObject[10];
-		for (int i = 0; i < 10; i++) {
+		gFoodStockCook = new GameObject[GameConst.FOOD_STOCK];
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
 			gFoodStockCook[i] = Instantiate(preFoodStockCook) as GameObject;
 			gFoodStockCook[i].transform.parent = transform;
 			gFoodStockCook[i].transform.localPosition = POSITION_FOOD_COOK[i];
@@ -36,8 +36,8 @@ public class GameFoodStockToCook : MonoBehaviour
 	
 	void init(MainDataGame d) {
 		data = d;
-		for (int i = 0; i < 10; i++) {
-			gFoodStockCook[i].SendMessage("setOrder", 1410 + i);
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
+			gFoodStockCook[i].SendMessage("setOrder", GameConst.ORDER_FOOD_STOCK_COOK + i);
 		}
 	}
 	
@@ -46,8 +46,8 @@ public class GameFoodStockToCook : MonoBehaviour
 	/// </summary>
 	void turn() {
 		setFood();
-		for (int i = 0; i < 10; i++) {
-			if (data.stockcook[i].food != 0) {
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
+			if (data.stockcook[i].food != GameConst.FOOD_NONE) {
 				gFoodStockCook[i].SendMessage("turn", data.stockcook[i]);
 			}
 		}
@@ -57,8 +57,8 @@ public class GameFoodStockToCook : MonoBehaviour
 	/// Halfway through a turn the moving foods are cleared to image 0.
 	/// </summary>
 	void turnHalf() {
-		for (int i = 0; i < 10; i++) {
-			if (data.stockcook[i].food != 0) {
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
+			if (data.stockcook[i].food != GameConst.FOOD_NONE) {
 				gFoodStockCook[i].SendMessage("turnHalf");
 			}
 		}
@@ -68,23 +68,23 @@ public class GameFoodStockToCook : MonoBehaviour
 	/// Each child needs the StatusFood to find which clip to pause.
 	/// </summary>
 	void stop() {
-		for (int i = 0; i < 10; i++) {
-			if (data.stockcook[i].food != 0) {
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
+			if (data.stockcook[i].food != GameConst.FOOD_NONE) {
 				gFoodStockCook[i].SendMessage("stop", data.stockcook[i]);
 			}
 		}
 	}
 	
 	void restart() {
-		for (int i = 0; i < 10; i++) {
-			if (data.stockcook[i].food != 0) {
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
+			if (data.stockcook[i].food != GameConst.FOOD_NONE) {
 				gFoodStockCook[i].SendMessage("restart", data.stockcook[i]);
 			}
 		}
 	}
 	
 	void setFood() {
-		for (int i = 0; i < 10; i++) {
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
 			gFoodStockCook[i].SendMessage("setImage", data.stockcook[i].food);
 		}
 	}

@@ -21,7 +21,7 @@ public class GameFoodStockToCookData : MonoBehaviour
 		gFoodData.transform.localPosition = Vector3.zero;
 		
 		// Rows are indexed by current (0 to 9), columns by card (0 to 3); row 9 uses the 0x names.
-		ANIME_NAME = new string[10, 4]
+		ANIME_NAME = new string[GameConst.FOOD_STOCK, CommonConst.ITEM_CARD]
 		{{"game_food_cook11", "game_food_cook12", "game_food_cook13", "game_food_cook14"}, 
 			{"game_food_cook21", "game_food_cook22", "game_food_cook23", "game_food_cook24"}, 
 			{"game_food_cook31", "game_food_cook32", "game_food_cook33", "game_food_cook34"}, 
@@ -34,10 +34,10 @@ public class GameFoodStockToCookData : MonoBehaviour
 			{"game_food_cook01", "game_food_cook02", "game_food_cook03", "game_food_cook04"}
 		};
 		
-		bAnime = new bool[10, 4];
-		sTime = new float[10, 4];
-		for (int i = 0; i < 10; i++) {
-			for (int j = 0; j < 4; j++) {
+		bAnime = new bool[GameConst.FOOD_STOCK, CommonConst.ITEM_CARD];
+		sTime = new float[GameConst.FOOD_STOCK, CommonConst.ITEM_CARD];
+		for (int i = 0; i < GameConst.FOOD_STOCK; i++) {
+			for (int j = 0; j < CommonConst.ITEM_CARD; j++) {
 				bAnime[i, j] = false;
 				sTime[i, j] = 0;
 			}

@@ -14,13 +14,13 @@ public class GameFoodTrableWitch : MonoBehaviour
 	
 	void Awake()
 	{
-		POSITION_FOOD_TRABLE = new Vector3[5]
+		POSITION_FOOD_TRABLE = new Vector3[GameConst.FOOD_TRABLE]
 		{new Vector3(0, 0, 0), new Vector3(-0.18f, -0.84f, 0), new Vector3(-0.36f, -1.18f, 0), 
 			new Vector3(-0.54f, -1.52f, 0), new Vector3(-0.72f, -1.86f, 0)
 		};
 		
-		gFoodTrable = new GameObject[5];
-		for (int i = 0; i < 5; i++) {
+		gFoodTrable = new GameObject[GameConst.FOOD_TRABLE];
+		for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
 			gFoodTrable[i] = Instantiate(preFoodTrable) as GameObject;
 			gFoodTrable[i].transform.parent = transform;
 			gFoodTrable[i].transform.localPosition = POSITION_FOOD_TRABLE[i];
@@ -34,9 +34,9 @@ public class GameFoodTrableWitch : MonoBehaviour
 	
 	void init(MainDataGame d) {
 		data = d;
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
 			// Orders step by 5: 1204, 1209, up to 1224, which leaves gaps between slots.
-			gFoodTrable[i].SendMessage("setOrder", 1204 + i * 5);
+			gFoodTrable[i].SendMessage("setOrder", GameConst.ORDER_FOOD_TRABLE + i * 5);
 		}
 	}
 	
@@ -45,14 +45,14 @@ public class GameFoodTrableWitch : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// In scene 1 every trouble slot animates, the one at trableClean cleaning and the rest
+	/// In GAME_TRABLE every trouble slot animates, the one at trableClean cleaning and the rest
 	/// staying. In other scenes only the trableClean slot plays a stay-clean clip.
 	/// </summary>
 	void turnTrable() {
 		setFood();
-		if (data.scene == 1) {
-			for (int i = 0; i < 5; i++) {
-				if (data.trable[i] != 0) {
+		if (data.scene == GameConst.GAME_TRABLE) {
+			for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
+				if (data.trable[i] != GameConst.FOOD_NONE) {
 					if (i == data.trableClean) {
 						gFoodTrable[i].SendMessage("turnTrableClean", i);
 					} else {
@@ -61,8 +61,8 @@ public class GameFoodTrableWitch : MonoBehaviour
 				}
 			}
 		} else {
-			for (int i = 0; i < 5; i++) {
-				if (data.trable[i] != 0 && i == data.trableClean) {
+			for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
+				if (data.trable[i] != GameConst.FOOD_NONE && i == data.trableClean) {
 					gFoodTrable[i].SendMessage("turnTrableStayClean", i);
 				}
 			}
@@ -70,16 +70,16 @@ public class GameFoodTrableWitch : MonoBehaviour
 	}
 	
 	void stop() {
-		for (int i = 0; i < 5; i++) {
-			if (data.trable[i] != 0) {
+		for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
+			if (data.trable[i] != GameConst.FOOD_NONE) {
 				gFoodTrable[i].SendMessage("stop");
 			}
 		}
 	}
 	
 	void restart() {
-		for (int i = 0; i < 5; i++) {
-			if (data.trable[i] != 0) {
+		for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
+			if (data.trable[i] != GameConst.FOOD_NONE) {
 				gFoodTrable[i].SendMessage("restart");
 			}
 		}
@@ -90,15 +90,15 @@ public class GameFoodTrableWitch : MonoBehaviour
 	/// </summary>
 	void over() {
 		setFood();
-		for (int i = 0; i < 5; i++) {
-			if (data.trable[i] != 0) {
+		for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
+			if (data.trable[i] != GameConst.FOOD_NONE) {
 				gFoodTrable[i].SendMessage("turnTrableStay", i);
 			}
 		}
 	}
 	
 	void setFood() {
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < GameConst.FOOD_TRABLE; i++) {
 			gFoodTrable[i].SendMessage("setImage", data.trable[i]);
 		}
 	}

@@ -139,16 +139,16 @@ public class GameKobitoBlue : ImageMonoBehaviour {
 		
 		if(i >= KOBITO_LEFT_START && i <= KOBITO_LEFT_END) {
 			
-			int iDirect = 0;
+			int iDirect = GameConst.KOBITO_DIRECT_L;
 			gKobitoSweat.SendMessage("setDirect", iDirect);
 			
 		}else if(i >= KOBITO_RIGHT_START && i <= KOBITO_RIGHT_END) {
 			
-			gKobitoSweat.SendMessage("setDirect", 1);
+			gKobitoSweat.SendMessage("setDirect", GameConst.KOBITO_DIRECT_R);
 			
 		}else if(i >= KOBITO_FRONT_START && i <= KOBITO_FRONT_END) {
 			
-			gKobitoSweat.SendMessage("setDirect", 2);
+			gKobitoSweat.SendMessage("setDirect", GameConst.KOBITO_DIRECT_F);
 			
 		}
 		

@@ -140,7 +140,7 @@ public class GameKobitoGreen : ImageMonoBehaviour {
 		// A waiting character falls asleep on 4 of every 100 turns, Random.Range(0,100) giving
 		// 0-99.
 		iRand = Random.Range(0,100);
-		if(iRand < 4) {
+		if(iRand < GameConst.PERCENT_KOBITO_NEXT_SLEEP) {
 			
 			CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_KOBITO[ANIME_SLEEP]);
 			
@@ -214,19 +214,19 @@ public class GameKobitoGreen : ImageMonoBehaviour {
 	
 	private void end(int e) {
 		
-		// Results 1 and 2 both cheer and 3 cries; any other value keeps the current image but
+		// Success and high score both cheer and failure cries; any other value keeps the current image but
 		// still hides the sweat.
 		switch(e) {
 			
-			case 1: 
+			case CommonConst.GAMEEND_SUCCESS: 
 				setImageData(KOBITO_GRAD);
 				break;
 				
-			case 2: 
+			case CommonConst.GAMEEND_HISCORE: 
 				setImageData(KOBITO_GRAD);
 				break;
 				
-			case 3: 
+			case CommonConst.GAMEEND_FAILURE: 
 				setImageData(KOBITO_CRY_R);
 				break;
 			
@@ -280,13 +280,13 @@ public class GameKobitoGreen : ImageMonoBehaviour {
 			
 			transform.localPosition = POSITION_INIT;
 			
-			int iDirect = 0;
+			int iDirect = GameConst.KOBITO_DIRECT_L;
 			gKobitoSweat.SendMessage("setDirect", iDirect);
 			
 		}else if(i >= KOBITO_RIGHT_START && i <= KOBITO_RIGHT_END) {
 			
 			transform.localPosition = POSITION_INIT;
-			gKobitoSweat.SendMessage("setDirect", 1);
+			gKobitoSweat.SendMessage("setDirect", GameConst.KOBITO_DIRECT_R);
 			
 		}
 		

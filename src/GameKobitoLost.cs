@@ -31,9 +31,9 @@ public class GameKobitoLost : MonoBehaviour {
 		
 		// Fixed at five: the lost array passed to init must hold at least five entries or turn
 		// throws.
-		gKobitoBlue = new GameObject[5];
+		gKobitoBlue = new GameObject[GameConst.FOOD_LOST];
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
 			gKobitoBlue[i] = (GameObject)Instantiate(preKobitoBlue);
 			gKobitoBlue[i].transform.parent = transform;
@@ -58,7 +58,7 @@ public class GameKobitoLost : MonoBehaviour {
 		
 		lost = t;
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
 			gKobitoBlue[i].SendMessage("init");
 			
@@ -70,9 +70,9 @@ public class GameKobitoLost : MonoBehaviour {
 		
 		CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_NAME);
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
-			if(lost[i] == 0) {
+			if(lost[i] == GameConst.FOOD_NONE) {
 				
 				// setEnabled is used to hide so that the sweat is also cleared; showing sets the
 				// renderer directly.
@@ -101,7 +101,7 @@ public class GameKobitoLost : MonoBehaviour {
 			
 		}
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
 			gKobitoBlue[i].SendMessage("stop");
 			
@@ -120,7 +120,7 @@ public class GameKobitoLost : MonoBehaviour {
 			
 		}
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
 			gKobitoBlue[i].SendMessage("restart");
 			
@@ -130,7 +130,7 @@ public class GameKobitoLost : MonoBehaviour {
 	
 	private void over() {
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
 			gKobitoBlue[i].SendMessage("over");
 			
@@ -140,7 +140,7 @@ public class GameKobitoLost : MonoBehaviour {
 	
 	private void end(int e) {
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
 			
 			gKobitoBlue[i].SendMessage("end", e);
 			

@@ -47,7 +47,7 @@ public class GameKobitoMiddle : MonoBehaviour {
 		
 		for(int i=0; i<middlenext.Length; i++) {
 			
-			if(middlenext[i].food != 0) {
+			if(middlenext[i].food != GameConst.FOOD_NONE) {
 				
 				nextcount++;
 				

@@ -43,9 +43,9 @@ public class GameKobitoNext : MonoBehaviour {
 												new Vector3(-0.76f,-1.36f,0f)
 		};
 		
-		gKobitoGreen = new GameObject[5];
+		gKobitoGreen = new GameObject[GameConst.FOOD_NEXT];
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i] = (GameObject)Instantiate(preKobitoGreen);
 			gKobitoGreen[i].transform.parent = transform;
@@ -80,7 +80,7 @@ public class GameKobitoNext : MonoBehaviour {
 		next = d.next;
 		middlenext = d.middlenext;
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("init", d.stage);
 			
@@ -92,7 +92,7 @@ public class GameKobitoNext : MonoBehaviour {
 		
 		GetComponent<Animation>().Play(ANIME_NAME_START);
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("start");
 			
@@ -107,17 +107,17 @@ public class GameKobitoNext : MonoBehaviour {
 		setInitMove();
 		CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_NAME_TURN);
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			// An empty slot steps on only when some filled middle slot names this index as after;
 			// otherwise it waits.
-			if(next[i].food == 0) {
+			if(next[i].food == GameConst.FOOD_NONE) {
 				
 				bMiddle = false;
 				
-				for(int j=0; j<5; j++) {
+				for(int j=0; j<GameConst.FOOD_NEXT; j++) {
 			
-					if(middlenext[j].food != 0 && i == middlenext[j].after) {
+					if(middlenext[j].food != GameConst.FOOD_NONE && i == middlenext[j].after) {
 
 						bMiddle = true;
 						break;
@@ -161,7 +161,7 @@ public class GameKobitoNext : MonoBehaviour {
 		
 		setInitMove();
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("turnTrable");
 			
@@ -180,7 +180,7 @@ public class GameKobitoNext : MonoBehaviour {
 			
 		}
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("stop");
 			
@@ -199,7 +199,7 @@ public class GameKobitoNext : MonoBehaviour {
 			
 		}
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("restart");
 			
@@ -211,7 +211,7 @@ public class GameKobitoNext : MonoBehaviour {
 		
 		setInitMove();
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("over");
 			
@@ -221,7 +221,7 @@ public class GameKobitoNext : MonoBehaviour {
 	
 	private void end(int e) {
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].SendMessage("end", e);
 			
@@ -231,7 +231,7 @@ public class GameKobitoNext : MonoBehaviour {
 	
 	private void setInitMove() {
 		
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			
 			gKobitoGreen[i].transform.parent = transform;
 			

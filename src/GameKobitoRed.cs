@@ -88,7 +88,7 @@ public class GameKobitoRed : ImageMonoBehaviour {
 		
 		gKobitoSweat.SendMessage("init");
 		// Sweat always faces front for this character; setImageData never changes its direction.
-		gKobitoSweat.SendMessage("setDirect", 2);
+		gKobitoSweat.SendMessage("setDirect", GameConst.KOBITO_DIRECT_F);
 	
 	}
 	
@@ -109,7 +109,7 @@ public class GameKobitoRed : ImageMonoBehaviour {
 
 		iRand = Random.Range(0,100);
 		// Idle carrier sleeps on 10 of every 100 turns.
-		if(iRand < 10) {
+		if(iRand < GameConst.PERCENT_KOBITO_MIDDLE_SLEEP) {
 			
 			CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_KOBITO[ANIME_SLEEP]);
 			
@@ -184,15 +184,15 @@ public class GameKobitoRed : ImageMonoBehaviour {
 		
 		switch(e) {
 			
-			case 1: 
+			case CommonConst.GAMEEND_SUCCESS: 
 				setImageData(KOBITO_GRAD);
 				break;
 				
-			case 2: 
+			case CommonConst.GAMEEND_HISCORE: 
 				setImageData(KOBITO_GRAD);
 				break;
 				
-			case 3: 
+			case CommonConst.GAMEEND_FAILURE: 
 				setImageData(KOBITO_CRY);
 				break;
 			

@@ -92,13 +92,13 @@ public class GameKobitoSweat : ImageMonoBehaviour {
 	//--------------------------------------------------
 	void turnSweat(int time) {
 		//締切間近、汗多め
-		if(time <= 10 && time > 0) {
+		if(time <= GameConst.TIME_DANGER && time > 0) {
 			// Ten or fewer remaining, but above zero, shows the larger sweat; the ten-check comes
 			// first so it wins over the thirty-check below.
 			CommonFunction.turnAnime(transform.GetComponent<Animation>(), ANIME_NAME[ANIME_DANGER]);
 		}
 		//締切前、汗小さめ
-		else if(time <= 30 && time > 0) {
+		else if(time <= GameConst.TIME_ATTENTION && time > 0) {
 			// Between 11 and 30 shows the smaller sweat. Zero or negative time falls through to no
 			// sweat.
 			CommonFunction.turnAnime(transform.GetComponent<Animation>(), ANIME_NAME[ANIME_ATTENTION]);

@@ -102,14 +102,14 @@ public class GameMain : ManagerGameMonoBehaviour {
 
 		//料理の配列を生成
 		wStock = new int[15];
-		wFood = new StatusFood[15];
-		for(int i=0; i<15; i++) {
+		wFood = new StatusFood[GameConst.FOOD_JUDGE];
+		for(int i=0; i<GameConst.FOOD_JUDGE; i++) {
 			wFood[i] = new StatusFood();
 		}
 
 		//料理の配列を生成
-		wMiddle = new StatusFood[10];
-		for(int i=0; i<10; i++) {
+		wMiddle = new StatusFood[GameConst.FOOD_MIDDLE];
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++) {
 			wMiddle[i] = new StatusFood();
 		}
 
@@ -145,7 +145,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		if(bKeyMouse) {
 			// Passing the move offset only in scene 0 lets the mouse follow the moving frame while
 			// playing; other scenes use zero.
-			if(data.scene == 0) {
+			if(data.scene == GameConst.GAME_MAIN) {
 				//ゲーム
 				keyMouseAction(gMove.transform.localPosition.x);
 			}
@@ -166,19 +166,19 @@ public class GameMain : ManagerGameMonoBehaviour {
 			// scene.
 			bTurn = false;
 			switch (data.scene) {
-			case 0:
+			case GameConst.GAME_MAIN:
 				//ゲームターン
 				playTurn();
 				break;
-			case 1:
-			case 2:
+			case GameConst.GAME_TRABLE:
+			case GameConst.GAME_RETRABLE:
 				//トラブルターン
 				playTrable();
 				break;
-			case 3:
-			case 4:
+			case GameConst.GAME_OVER:
+			case GameConst.GAME_OVER_TRABLE:
 				//曲終了
-				manager.managerScene(6);
+				manager.managerScene(GameConst.SCENE_END);
 				return;
 			default:
 				break;
@@ -186,11 +186,11 @@ public class GameMain : ManagerGameMonoBehaviour {
 		}
 
 		//中止
-		if(data.scene == 0 || data.scene == 1 || data.scene == 2) {
+		if(data.scene == GameConst.GAME_MAIN || data.scene == GameConst.GAME_TRABLE || data.scene == GameConst.GAME_RETRABLE) {
 			// A stop request only acts in scenes 0–2; after that it stays set and is ignored.
 			if(bStop) {
 				bStop = false;
-				manager.managerScene(3);
+				manager.managerScene(GameConst.SCENE_STOP);
 			}
 		}
 	}
@@ -230,7 +230,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		kEnd.start();
 
 		//初期化メッセージ送信
-		data.selectSpeed = 0;
+		data.selectSpeed = GameConst.GUIDE_SPEED_NORMAL;
 		// Speed is forced back to normal so each game starts at 1x.
 		kMain.setSpeedNormal();
 		bTrable = false;
@@ -277,7 +277,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		gFood.SendMessage("gameStart");
 
 		//スタートサウンド
-		audio1.PlayOneShot(sound[0]);
+		audio1.PlayOneShot(sound[GameConst.SE_GAME_BELT]);
 	}
 
 	//--------------------------------------------------
@@ -301,7 +301,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		gKobito.SendMessage("turn");
 		gCharacter.SendMessage("turn");
 		// The black cat only gets a turn while a cat customer exists (a nonzero food id).
-		if(data.catmiddle.food != 0) {
+		if(data.catmiddle.food != GameConst.FOOD_NONE) {
 			gBlackCat.SendMessage("turn");
 		}
 	}
@@ -320,7 +320,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		gRecipe.SendMessage("turn");
 		gKobito.SendMessage("turnTrable");
 		gCharacter.SendMessage("turnTrable");
-		if(data.catmiddle.food != 0) {
+		if(data.catmiddle.food != GameConst.FOOD_NONE) {
 			gBlackCat.SendMessage("turn");
 		}
 	}
@@ -355,7 +355,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		bKeyMouse = false;
 		// The pause sound goes on audio1, separate from the cooking sound that is paused on
 		// audio2.
-		audio1.PlayOneShot(sound[8]);
+		audio1.PlayOneShot(sound[GameConst.SE_GAME_STOP]);
 
 		//サウンド
 		if(audio2.isPlaying) {
@@ -381,7 +381,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		gCharacter.SendMessage("stop");
 
 		//通常速度に戻す
-		Time.timeScale = 1.0f;
+		Time.timeScale = GameConst.TIME_NORMAL;
 		kMain.setSpeedNormal();
 	}
 
@@ -415,9 +415,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 		gCharacter.SendMessage("restart");
 
 		//アクセル速度に戻す
-		if(data.selectSpeed == 1) {
-			// Same accel factor as in keyMouseAction; the two need to stay equal.
-			Time.timeScale = 1.75f;
+		if(data.selectSpeed == GameConst.GUIDE_SPEED_ACCEL) {
+			Time.timeScale = GameConst.TIME_SPEED;
 			kMain.setSpeedAccel();
 		}
 	}
@@ -437,14 +436,14 @@ public class GameMain : ManagerGameMonoBehaviour {
 		gRecipe.SendMessage("turn");
 		gKobito.SendMessage("over");
 		gCharacter.SendMessage("over");
-		if(data.catmiddle.food != 0) {
+		if(data.catmiddle.food != GameConst.FOOD_NONE) {
 			gBlackCat.SendMessage("turn");
 		}
 
 		//通常速度に戻す
-		Time.timeScale = 1.0f;
+		Time.timeScale = GameConst.TIME_NORMAL;
 		// Game over resets the selected speed too, unlike a pause, which keeps it for restart.
-		data.selectSpeed = 0;
+		data.selectSpeed = GameConst.GUIDE_SPEED_NORMAL;
 		kMain.setSpeedNormal();
 	}
 
@@ -476,26 +475,26 @@ public class GameMain : ManagerGameMonoBehaviour {
 		//引数にシーンを渡して、処理を分ける
 		setTurnData();
 		switch (data.scene) {
-		case 0:
+		case GameConst.GAME_MAIN:
 			//ゲーム継続は共通
 			turn();
 			break;
-		case 1:
+		case GameConst.GAME_TRABLE:
 			//トラブル率先
 			data.timetrable = 5;
 			//トラブル時のSE再生
-			audio1.PlayOneShot(sound[7]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_TRABLE]);
 			turnTrable();
 			break;
-		case 4:
+		case GameConst.GAME_OVER_TRABLE:
 			//ゲーム終了
 			//ゲーム終了時のSE再生
-			audio1.PlayOneShot(sound[7]);
-			manager.managerScene(5);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_TRABLE]);
+			manager.managerScene(GameConst.SCENE_OVER);
 			break;
 		default:
 			//ゲーム終了
-			manager.managerScene(5);
+			manager.managerScene(GameConst.SCENE_OVER);
 			break;
 		}
 	}
@@ -506,10 +505,10 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void playTrable() {
 		setTrableData();
 		switch (data.scene) {
-		case 0:
+		case GameConst.GAME_MAIN:
 			//ゲーム
 			//スタート時のSE再生
-			audio1.PlayOneShot(sound[0]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_BELT]);
 			//ゲーム継続
 			turn();
 			break;
@@ -527,23 +526,23 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void playEnd() {
 		//終了状態
 		if(data.clearcount == 0) {
-			// With clears remaining, 2 is a new high score, or a tie when scorehititle is nonzero;
-			// otherwise 1. Having no clears left gives 3.
-			if(data.score > data.scorehipoint || (data.scorehititle != 0 && data.score == data.scorehipoint)) {
-				data.endresult = 2;
+			// With every clear done, beating the target is a new high score, and so is a tie unless
+			// the target is the saved high score itself. Clears still left are a failure.
+			if(data.score > data.scorehipoint || (data.scorehititle != GameConst.SCORE_HISCORE && data.score == data.scorehipoint)) {
+				data.endresult = CommonConst.GAMEEND_HISCORE;
 			}
 			else {
-				data.endresult = 1;
+				data.endresult = CommonConst.GAMEEND_SUCCESS;
 			}
 
-			//失敗したときのSE再生
-			audio1.PlayOneShot(sound[9]);
+			//成功したときのSE再生
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_CLEAR]);
 		}
 		else {
-			data.endresult = 3;
+			data.endresult = CommonConst.GAMEEND_FAILURE;
 
-			//成功したときのSE再生
-			audio1.PlayOneShot(sound[10]);
+			//失敗したときのSE再生
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_FAIL]);
 		}
 	}
 
@@ -601,16 +600,16 @@ public class GameMain : ManagerGameMonoBehaviour {
 		if(data.clearcount == 0 || data.time == 0) {
 			// A game that ends on a trouble turn becomes scene 4, which also plays the trouble
 			// sound; a normal end becomes scene 3.
-			if(data.scene == 1) {
-				data.scene = 4;
+			if(data.scene == GameConst.GAME_TRABLE) {
+				data.scene = GameConst.GAME_OVER_TRABLE;
 			}
 			else {
-				data.scene = 3;
+				data.scene = GameConst.GAME_OVER;
 			}
 		}
 
 		//ゲームのみ常に
-		if(data.scene == 0) {
+		if(data.scene == GameConst.GAME_MAIN) {
 			//次を設定
 			setNext();
 
@@ -627,11 +626,11 @@ public class GameMain : ManagerGameMonoBehaviour {
 		//調理サウンド設定
 		if(data.card[3].cook > 0) {
 			//盛りだくさん
-			soundCook = 5;
+			soundCook = GameConst.SE_GAME_COOK_MAIN;
 		}
 		else if(data.cookcount > 0) {
 			//調理
-			soundCook = 6;
+			soundCook = GameConst.SE_GAME_COOK;
 		}
 
 	}
@@ -655,21 +654,21 @@ public class GameMain : ManagerGameMonoBehaviour {
 		setMoveStock();
 
 		//トラブル表示
-		data.trable[data.trableClean] = 0;
+		data.trable[data.trableClean] = GameConst.FOOD_NONE;
 		data.trableClean = 0;
 		//ゲーム継続かトラブル終了
-		data.scene = 0;
-		for(int i=0; i<5; i++) {
-			if(data.trable[i] != 0) {
+		data.scene = GameConst.GAME_MAIN;
+		for(int i=0; i<GameConst.FOOD_TRABLE; i++) {
+			if(data.trable[i] != GameConst.FOOD_NONE) {
 				//トラブル継続
-				data.scene = 2;
+				data.scene = GameConst.GAME_RETRABLE;
 				data.trableClean = i;
 				break;
 			}
 		}
 
 		//ゲームのみ常に
-		if(data.scene == 0) {
+		if(data.scene == GameConst.GAME_MAIN) {
 			//次を設定
 			setNext();
 
@@ -697,17 +696,17 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void initTurn() {
 		data.scoreplus = 0;
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			data.beltcook[i].clear();
 		}
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_STOCK; i++) {
 			data.stockcook[i].clear();
 		}
-		for(int i=0; i<4; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD; i++) {
 			data.card[i].clearTurn();
 		}
-		for(int i=0; i<5; i++) {
-			data.lost[i] = 0;
+		for(int i=0; i<GameConst.FOOD_LOST; i++) {
+			data.lost[i] = GameConst.FOOD_NONE;
 		}
 	}
 
@@ -716,7 +715,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void setFrame() {
 		//移動
-		if(data.frame.x == 6) {
+		if(data.frame.x == GameConst.FOOD_BELT_X-1) {
 			// Column wraps 6 → 0, so the frame cycles through seven belt rows.
 			data.frame.x = 0;
 		}
@@ -726,7 +725,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		//選択
 		if(data.frame.select) {
 			//選択解除
-			if(data.frame.sx == 6) {
+			if(data.frame.sx == GameConst.FOOD_BELT_X-1) {
 				// A selection expires once it would move past row 6.
 				data.frame.clearSelect();
 			}
@@ -742,16 +741,16 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void cleanMiddle() {
 
 		//現在のお客をコピーして、客から削除しておく
-		for(int i=0; i<10; i++)	{
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++)	{
 			wMiddle[i].clear();
 			wMiddle[i].copyMiddle(data.middle[i]);
 			data.middle[i].clear();
 		}
 
 		//現在のお客をインデックスを振りなおして再設定
-		for(int i=0; i<10; i++)	{
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++)	{
 			//料理が有効か
-			if(wMiddle[i].food != 0) {
+			if(wMiddle[i].food != GameConst.FOOD_NONE) {
 				// Each customer's after index from last turn becomes its new slot, and after is
 				// reset to 0 for reindexing later.
 				data.middle[wMiddle[i].after].copyCookToMiddle(wMiddle[i]);
@@ -762,7 +761,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 		}
 
 		//猫のお客
-		if(data.catmiddle.food != 0) {
+		if(data.catmiddle.food != GameConst.FOOD_NONE) {
 			// The cat customer is moved into the normal customer list here and removed from
 			// catmiddle.
 			data.middle[data.catmiddle.after].copyCookToMiddle(data.catmiddle);
@@ -773,9 +772,9 @@ public class GameMain : ManagerGameMonoBehaviour {
 		}
 
 		//調理後のお客をインデックスを振りなおして再設定
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++) {
 			//料理が有効か
-			if(data.cookmiddle[i].food != 0) {
+			if(data.cookmiddle[i].food != GameConst.FOOD_NONE) {
 				data.middle[data.cookmiddle[i].after].copyCookToMiddle(data.cookmiddle[i]);
 				data.middle[data.cookmiddle[i].after].current = data.cookmiddle[i].after;
 				//インデックスを0にしておく
@@ -792,29 +791,29 @@ public class GameMain : ManagerGameMonoBehaviour {
 		wIndex = 0;
 		//在庫を削除
 		for(int i=0; i<wStock.Length; i++) {
-			wStock[i] = 0;
+			wStock[i] = GameConst.FOOD_NONE;
 		}
 		//在庫データをコピー
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_STOCK; i++) {
 			wStock[i] = data.stock[i].food;
 		}
 		//ベルト在庫データをコピー
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			// Belt row is read in reverse, so beltstock[4] lands in wStock[10].
 			wStock[i+10] = data.beltstock[4-i].food;
 		}
 		//データを削除
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_STOCK; i++) {
 			data.stock[i].clear();
 		}
 		//ベルト在庫データを削除
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			data.beltstock[i].clear();
 		}
 		//在庫を設定、インデックスは振り直します
 		for(int i=0; i<15; i++) {
 			//ベルトを見てデータあり
-			if(wStock[i] != 0) {
+			if(wStock[i] != GameConst.FOOD_NONE) {
 				// Compacts all nonzero items into the front of data.stock. With more than 10,
 				// indexes go past stock's 10 slots, which setLost later trims.
 				data.stock[wIndex].food = wStock[i];
@@ -829,21 +828,21 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void setTrable() {
 		//ベルト判定
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			//トラブル猫がいるか
-			if(data.belt[6,i] == 37) {
+			if(data.belt[6,i] == GameConst.FOOD_WITCH) {
 				//変数にデータ、ベルトのデータをクリア
 				data.trable[i] = data.belt[6,i];
-				data.belt[6,i] = 0;
+				data.belt[6,i] = GameConst.FOOD_NONE;
 				//シーンを変更
-				data.scene = 1;
+				data.scene = GameConst.GAME_TRABLE;
 			}
 		}
 		//トラブルあった
-		if(data.scene == 1) {
-			for(int i=0; i<5; i++) {
+		if(data.scene == GameConst.GAME_TRABLE) {
+			for(int i=0; i<GameConst.FOOD_TRABLE; i++) {
 				//該当トラブルで終了
-				if(data.trable[i] != 0) {
+				if(data.trable[i] != GameConst.FOOD_NONE) {
 					// trableClean points at the lowest-index active trouble.
 					data.trableClean = i;
 					break;
@@ -856,12 +855,12 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//	ストック設定
 	//--------------------------------------------------
 	void setStock() {
-		for (int i=0; i<5; i++) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			// Whatever reaches the last belt row (6) becomes belt stock, and the row is emptied
 			// for setBelt.
 			data.beltstock[i].food = data.belt[6,i];			//食材
 			data.beltstock[i].current = i;
-			data.belt[6,i] = 0;					//削除
+			data.belt[6,i] = GameConst.FOOD_NONE;					//削除
 		}
 	}
 
@@ -876,30 +875,30 @@ public class GameMain : ManagerGameMonoBehaviour {
 		cookCombo = false;
 
 		//判定用のデータ
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_STOCK; i++) {
 			wFood[i].clear();
 			//食材を下部分から飛ばして＋１しているから食材＋１になっている、あとで注意
 			wFood[i].food = data.stock[i].food;
 		}
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			wFood[i+10].clear();
 			//食材を下部分から飛ばして＋１しているから食材＋１になっている、あとで注意
 			wFood[i+10].food = data.beltstock[4-i].food;
 		}
 
 		//カード
-		for(int i=0; i<4; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD; i++) {
 			endLoop = false;
 
 			//カードがあるか
 			if(data.card[i].id != 0) {
 
 				//在庫を判定
-				for(int stock=0; stock<10; stock++) {
+				for(int stock=0; stock<GameConst.MAX_COOK_LOOP; stock++) {
 					//カードに必要な食材を在庫チェック
-					for(int foodcard=0; foodcard<6; foodcard++) {
+					for(int foodcard=0; foodcard<CommonConst.ITEM_CARD_FOOD; foodcard++) {
 						// Empty ingredient slots on a card are skipped.
-						if (data.card[i].food[foodcard] == 0) {
+						if (data.card[i].food[foodcard] == GameConst.FOOD_NONE) {
 							//処理を終わらせる
 							continue;
 						}
@@ -908,7 +907,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 							cookLoop = true;
 
 							//判定
-							for(int count=0; count<15; count++) {
+							for(int count=0; count<GameConst.FOOD_JUDGE; count++) {
 								//在庫計算
 								if(!wFood[count].check && !wFood[count].cook && wFood[count].food == data.card[i].food[foodcard]) {
 									wFood[count].check = true;					//確認
@@ -929,7 +928,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 					//調理判定
 					if(data.card[i].isCook()) {
 						//調理成功したので確認から調理有効に変更
-						for(int j=0; j<15; j++) {
+						for(int j=0; j<GameConst.FOOD_JUDGE; j++) {
 							if(wFood[j].check) {
 								wFood[j].card = i;				//誰が使ったのかストック
 								wFood[j].cook = true;
@@ -945,7 +944,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 
 					//確認を削除
 					data.card[i].clearFoodCook();
-					for(int j=0; j<15; j++) {
+					for(int j=0; j<GameConst.FOOD_JUDGE; j++) {
 						wFood[j].check = false;
 					}
 
@@ -965,8 +964,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 					//調理プラス
 					data.cookcount += data.card[i].cook;
 					// cookcount is capped at 99, and cookcombo also stops at 99.
-					if(data.cookcount > 99) {
-						data.cookcount = 99;
+					if(data.cookcount > GameConst.MAX_COOK_COMBO_COUNT) {
+						data.cookcount = GameConst.MAX_COOK_COMBO_COUNT;
 					}
 					cookCombo = true;
 
@@ -1002,10 +1001,10 @@ public class GameMain : ManagerGameMonoBehaviour {
 		}
 
 		//判定用のデータをコピーして戻す
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_STOCK; i++) {
 			data.stock[i].copyReturnStock(wFood[i]);
 		}
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			//食材を下部分から飛ばして＋１しているから食材＋１になっている、あとで注意
 			data.beltstock[4-i].copyReturnStock(wFood[i+10]);
 		}
@@ -1016,7 +1015,7 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void setPoint() {
 		p = 0;
-		for(int i=0; i<4; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD; i++) {
 			if(data.card[i].id != 0) {
 				data.card[i].setTurnPoint();
 				p += data.card[i].turnPoint;
@@ -1040,13 +1039,13 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void setCook() {
 		//料理移動
-		for (int i=0; i<10; i++) {
+		for (int i=0; i<GameConst.FOOD_STOCK; i++) {
 			if(data.stock[i].cook) {
 				data.stockcook[i].copy(data.stock[i]);
 				data.stock[i].clear();
 			}
 		}
-		for (int i=0; i<5; i++) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; i++) {
 			if(data.beltstock[i].cook) {
 				data.beltcook[i].copy(data.beltstock[i]);
 				data.beltstock[i].clear();
@@ -1060,13 +1059,13 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void setLost() {
 		wCount = 0;
 		//全食材数
-		for(int i=0; i<10; i++) {
-			if(data.stock[i].food != 0) {
+		for(int i=0; i<GameConst.FOOD_STOCK; i++) {
+			if(data.stock[i].food != GameConst.FOOD_NONE) {
 				wCount++;
 			}
 		}
-		for(int i=0; i<5; i++) {
-			if(data.beltstock[i].food != 0) {
+		for(int i=0; i<GameConst.FOOD_BELT_Y; i++) {
+			if(data.beltstock[i].food != GameConst.FOOD_NONE) {
 				wCount++;
 			}
 		}
@@ -1074,8 +1073,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 		// until ten remain, at most five.
 		if(wCount > 10) {
 			//１０以上は落下
-			for(int i=0; i<5; i++) {
-				if(data.stock[i].food != 0) {
+			for(int i=0; i<GameConst.FOOD_LOST; i++) {
+				if(data.stock[i].food != GameConst.FOOD_NONE) {
 					data.lost[i] = data.stock[i].food;				//落下処理表示用
 					wCount--;
 					data.stock[i].clear();
@@ -1091,24 +1090,24 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//	カード在庫
 	//--------------------------------------------------
 	void setCardStock() {
-		for(int i=0; i<4; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD; i++) {
 			if(data.card[i].id == 0) {
 				continue;
 			}
 			//循環しないように確認行う
-			for(int j=0; j<6; j++) {
+			for(int j=0; j<CommonConst.ITEM_CARD_FOOD; j++) {
 				data.card[i].foodstock[j] = false;
 			}
-			for(int stock=0; stock<10; stock++) {
-				for(int food=0; food<6; food++) {
+			for(int stock=0; stock<GameConst.FOOD_STOCK; stock++) {
+				for(int food=0; food<CommonConst.ITEM_CARD_FOOD; food++) {
 					if(data.stock[stock].food == data.card[i].food[food] && !data.card[i].foodstock[food]) {
 						data.card[i].foodstock[food] = true;
 						break;
 					}
 				}
 			}
-			for(int stock=0; stock<5; stock++) {
-				for(int food=0; food<6; food++) {
+			for(int stock=0; stock<GameConst.FOOD_BELT_Y; stock++) {
+				for(int food=0; food<CommonConst.ITEM_CARD_FOOD; food++) {
 					if(data.beltstock[stock].food == data.card[i].food[food] && !data.card[i].foodstock[food]) {
 						data.card[i].foodstock[food] = true;
 						break;
@@ -1124,14 +1123,14 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void setMoveStock() {
 		//土台上
 		wIndex = 0;
-		for (int i=0; i<10; i++) {
-			if(data.stock[i].food != 0) {
+		for (int i=0; i<GameConst.FOOD_STOCK; i++) {
+			if(data.stock[i].food != GameConst.FOOD_NONE) {
 				data.stock[i].after = wIndex++;
 			}
 		}
 		//ベルト
 		for (int i=4; i>=0; i--) {
-			if(data.beltstock[i].food != 0) {
+			if(data.beltstock[i].food != GameConst.FOOD_NONE) {
 				data.beltstock[i].after = wIndex++;
 			}
 		}
@@ -1143,20 +1142,20 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void setBelt() {
 		//ベルトを１つ先に移動する
 		for(int i=5;i>=0; i--) {
-			for(int j=0; j<5; j++) {
+			for(int j=0; j<GameConst.FOOD_BELT_Y; j++) {
 				data.belt[i+1,j] = data.belt[i,j];
 			}
 		}
 
 		//ベルト先頭に「次データ」設定
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			data.belt[0,i] = data.next[i].food;
 			data.next[i].clear();
 		}
 
 		//中間データ
-		for(int i=0; i<5; i++) {
-			if(data.middlenext[i].food != 0) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
+			if(data.middlenext[i].food != GameConst.FOOD_NONE) {
 				//ベルト先頭に移動
 				data.belt[0,data.middlenext[i].after] = data.middlenext[i].food;
 				data.middlenext[i].clear();
@@ -1192,13 +1191,13 @@ public class GameMain : ManagerGameMonoBehaviour {
 		bTumble = false;
 
 		//ベルトへ
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			data.next[i].food = wNext[i];
 			//転がり判定、転がり食材はひとつ限定
-			if(!bTumble && i<4 && data.next[i].food != 0) {
+			if(!bTumble && i<4 && data.next[i].food != GameConst.FOOD_NONE) {
 				//判定が１対９９
 				iRand = Random.Range(0,100);
-				if(iRand < 1) {
+				if(iRand < GameConst.PERCENT_KOBITO_NEXT_TUMBLE) {
 					data.next[i].tumble = true;
 					bTumble = true;
 				}
@@ -1214,11 +1213,11 @@ public class GameMain : ManagerGameMonoBehaviour {
 
 		//調理あり判定
 		//先頭が無い時に２番目からベルトに設定する
-		for(int i=0; i<5; i++) {
+		for(int i=0; i<GameConst.FOOD_NEXT; i++) {
 			//先頭が無い場合
-			if(data.next[i].food == 0) {
+			if(data.next[i].food == GameConst.FOOD_NONE) {
 				//2番目にデータがある場合はベルトにデータを移動
-				if(data.middle[wIndex].food != 0) {
+				if(data.middle[wIndex].food != GameConst.FOOD_NONE) {
 					//移動
 					data.middlenext[wIndex].copyMiddleToNext(data.middle[wIndex]);
 					//場所変更
@@ -1239,8 +1238,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void setMiddleAfter() {
 		wIndex = 0;
-		for(int i=0; i<10; i++) {
-			if(data.middle[i].food != 0) {
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++) {
+			if(data.middle[i].food != GameConst.FOOD_NONE) {
 				data.middle[i].after = wIndex++;
 			}
 		}
@@ -1253,16 +1252,16 @@ public class GameMain : ManagerGameMonoBehaviour {
 		wIndex = 0;
 
 		//崩した後のインデックスを取る
-		for(int i=0; i<10; i++) {
-			if(data.middle[i].food != 0) {
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++) {
+			if(data.middle[i].food != GameConst.FOOD_NONE) {
 				wIndex++;
 			}
 		}
 
 		//トラブル判定
-		if(bTrable && wIndex < 10) {
+		if(bTrable && wIndex < GameConst.FOOD_MIDDLE) {
 			//猫が可能
-			data.catmiddle.food = 37;
+			data.catmiddle.food = GameConst.FOOD_WITCH;
 			data.catmiddle.after = wIndex;
 			wIndex++;
 
@@ -1271,14 +1270,14 @@ public class GameMain : ManagerGameMonoBehaviour {
 		}
 
 		//新客を設定
-		for(int i=0; i<10; i++) {
+		for(int i=0; i<GameConst.FOOD_MIDDLE; i++) {
 			//キューから設定
 			if(dataMiddle.Count == 0) {
 				//もう調理できない
 				break;
 			}
 
-			if(wIndex >= 10) {
+			if(wIndex >= GameConst.FOOD_MIDDLE) {
 				//もう置けない
 				break;
 			}
@@ -1295,8 +1294,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 	//--------------------------------------------------
 	void plusCookCombo() {
 		data.cookcombo++;
-		if(data.cookcombo > 99) {
-			data.cookcombo = 99;
+		if(data.cookcombo > GameConst.MAX_COOK_COMBO) {
+			data.cookcombo = GameConst.MAX_COOK_COMBO;
 		}
 		if(data.maxcookcombo < data.cookcombo) {
 			data.maxcookcombo = data.cookcombo;
@@ -1322,21 +1321,21 @@ public class GameMain : ManagerGameMonoBehaviour {
 		kMain.keyAction();
 		// The hover sound plays only on entering a button; leaving just updates the guide.
 		if(!beOverGuide && data.overGuide) {
-			audio1.PlayOneShot(sound[11]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_OPERATION_OVER]);
 			gInfo.SendMessage("changeGuide", data.overGuide);
 		}
 		else if(beOverGuide && !data.overGuide) {
 			gInfo.SendMessage("changeGuide", data.overGuide);
 		}
 		if(!beOverSpeedNormal && data.overSpeedNormal) {
-			audio1.PlayOneShot(sound[11]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_OPERATION_OVER]);
 			gInfo.SendMessage("changeGuideSpeedNormal", data.overSpeedNormal);
 		}
 		else if(beOverSpeedNormal && !data.overSpeedNormal) {
 			gInfo.SendMessage("changeGuideSpeedNormal", data.overSpeedNormal);
 		}
 		if(!beOverSpeedAccel && data.overSpeedAccel) {
-			audio1.PlayOneShot(sound[11]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_OPERATION_OVER]);
 			gInfo.SendMessage("changeGuideSpeedAccel", data.overSpeedAccel);
 		}
 		else if(beOverSpeedAccel && !data.overSpeedAccel) {
@@ -1352,13 +1351,13 @@ public class GameMain : ManagerGameMonoBehaviour {
 		if(data.frame.extend) {
 			if(beFrame.x != data.frame.x) {
 				gWaku.SendMessage("setWaku");
-				audio1.PlayOneShot(sound[1]);
+				audio1.PlayOneShot(sound[GameConst.SE_GAME_MOVE]);
 			}
 		}
 		else {
 			if(beFrame.x != data.frame.x || beFrame.y != data.frame.y) {
 				gWaku.SendMessage("setWaku");
-				audio1.PlayOneShot(sound[1]);
+				audio1.PlayOneShot(sound[GameConst.SE_GAME_MOVE]);
 			}
 		}
 		mMain.mouseShiftFood(sound);
@@ -1369,18 +1368,18 @@ public class GameMain : ManagerGameMonoBehaviour {
 		}
 		//通常速度
 		if(mMain.mouseSpeedNormal() || kMain.keySpeedNormal()) {
-			audio1.PlayOneShot(sound[14]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_SPEED]);
 			gInfo.SendMessage("setGuideSpeedNormal");
-			Time.timeScale = 1.0f;
-			data.selectSpeed = 0;
+			Time.timeScale = GameConst.TIME_NORMAL;
+			data.selectSpeed = GameConst.GUIDE_SPEED_NORMAL;
 			kMain.setSpeedNormal();
 		}
 		//アクセル速度
 		else if(mMain.mouseSpeedAccel() || kMain.keySpeedAccel()) {
-			audio1.PlayOneShot(sound[14]);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_SPEED]);
 			gInfo.SendMessage("setGuideSpeedAccel");
-			Time.timeScale = 1.75f;
-			data.selectSpeed = 1;
+			Time.timeScale = GameConst.TIME_SPEED;
+			data.selectSpeed = GameConst.GUIDE_SPEED_ACCEL;
 			kMain.setSpeedAccel();
 		}
 	}
@@ -1394,9 +1393,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 		if(mEnd.mouseOK() || kEnd.keyOK()) {
 			// Cleared first so further presses while leaving are ignored.
 			bEndAfter = false;
-			audio1.PlayOneShot(sound[13]);
-			// OK on the result screen goes to scene 8.
-			manager.managerScene(8);
+			audio1.PlayOneShot(sound[GameConst.SE_GAME_END]);
+			manager.managerScene(GameConst.SCENE_OUT);
 		}
 	}
 }

@@ -6,11 +6,11 @@ using UnityEngine;
 /// </summary>
 public class GameRecipeData : ImageMonoBehaviour {
 	
-	// recipe??
-	private const int RECIPE_NONE   = 0; // ??????
-	private const int RECIPE_MIDDLE = 1; // ??????
-	private const int RECIPE_SWEET  = 2; // ?nd??b?s?????
-	private const int RECIPE_COOK   = 3; // ???b?s??????
+	// recipe
+	private const int RECIPE_NONE   = 0;
+	private const int RECIPE_MIDDLE = 1;
+	private const int RECIPE_SWEET  = 2;
+	private const int RECIPE_COOK   = 3;
 
 	private MainDataGame data = null;
 	private int index = 0;
@@ -103,7 +103,7 @@ public class GameRecipeData : ImageMonoBehaviour {
 		if(data.card[index].id > 0) {
 			// Combo animation is only paused or resumed when a combo of two or more is running,
 			// matching when it is shown.
-			if(data.card[index].combo > 1) {
+			if(data.card[index].combo > MainData.RECIPE_COMBO_IMAGE) {
 				gRecipeCombo.SendMessage("stop");
 			}
 			if(data.card[index].turnPoint > 0) {
@@ -114,7 +114,7 @@ public class GameRecipeData : ImageMonoBehaviour {
 
 	private void restart() {
 		if(data.card[index].id > 0) {
-			if(data.card[index].combo > 1) {
+			if(data.card[index].combo > MainData.RECIPE_COMBO_IMAGE) {
 				gRecipeCombo.SendMessage("restart");
 			}
 			if(data.card[index].turnPoint > 0) {
@@ -129,7 +129,7 @@ public class GameRecipeData : ImageMonoBehaviour {
 		if(food == 0) {
 			setImage(RECIPE_NONE);
 		}
-		else if(index == 3) { //若しindexが3であれば、??????
+		else if(index == 3) {
 			setImage(RECIPE_SWEET);
 		}
 		else {

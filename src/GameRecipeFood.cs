@@ -15,14 +15,14 @@ public class GameRecipeFood : MonoBehaviour {
 	private StatusCard card = null;
 
 	// foodwaku
-	private const int WAKU_NOSTOCK = 0; // ???b?s??
-	private const int WAKU_STOCK = 1; // ???b?s??
-	private const int WAKU_NONE = 2; // ?g?????
+	private const int WAKU_NOSTOCK = 0;
+	private const int WAKU_STOCK = 1;
+	private const int WAKU_NONE = 2;
 
 	/// <summary>
 	/// Six ingredient slots in two rows of three, 0.34 apart.
 	/// </summary>
-	private readonly Vector3[] POSITION_FOOD_WAKU = new Vector3[6] {
+	private readonly Vector3[] POSITION_FOOD_WAKU = new Vector3[CommonConst.ITEM_CARD_FOOD] {
 		new Vector3(0.00f, 0.00f, 0.0f),
 		new Vector3(0.34f, 0.00f, 0.0f),
 		new Vector3(0.68f, 0.00f, 0.0f),
@@ -45,8 +45,8 @@ public class GameRecipeFood : MonoBehaviour {
 	void Awake () {
 
 		// Recipe foodwaku
-		gFoodWaku = new GameObject[6];
-		for(int i=0; i<6; i++) {
+		gFoodWaku = new GameObject[CommonConst.ITEM_CARD_FOOD];
+		for(int i=0; i<CommonConst.ITEM_CARD_FOOD; i++) {
 			gFoodWaku[i] = Instantiate(preFoodWaku) as GameObject;
 			gFoodWaku[i].transform.parent = transform;
 			gFoodWaku[i].transform.localPosition = POSITION_FOOD_WAKU[i];
@@ -70,8 +70,8 @@ public class GameRecipeFood : MonoBehaviour {
 
 	private void setInitFoodWaku() {
 		int j = 0;
-		for(int i=0; i<6; i++) {
-			if(card.food[i] == 0) {
+		for(int i=0; i<CommonConst.ITEM_CARD_FOOD; i++) {
+			if(card.food[i] == GameConst.FOOD_NONE) {
 				gFoodWaku[i].SendMessage("setImage",WAKU_NONE);
 				// Empty slots get the frame with no ingredient and food image 0 via j, which is
 				// never changed.
@@ -79,28 +79,26 @@ public class GameRecipeFood : MonoBehaviour {
 			}
 			else {
 				gFoodWaku[i].SendMessage("setImage",nostock);
-				// 黒ろ?
 				if(!display) {
-					// -1 makes the slot show the hidden marker instead of the ingredient.
-					gFoodWaku[i].SendMessage("setFood",-1);
+					// The question mark is shown instead of the ingredient.
+					gFoodWaku[i].SendMessage("setFood",GameConst.FOOD_HATENA);
 				}
 			}
 		}
 	}
 
 	private void setFood() {
-		for(int i=0; i<6; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD_FOOD; i++) {
 			if((card.food[i] > 0) && display) {
 				gFoodWaku[i].SendMessage("setFood",card.food[i]);
 			}
 		}
 	}
 
-	// 眻?b?s??
 	private void turn() {
 		// On a cooked card every used slot is shown as stocked during the turn.
 		if(card.cook > 0) {
-			for(int i=0; i<6; i++) {
+			for(int i=0; i<CommonConst.ITEM_CARD_FOOD; i++) {
 				if(card.food[i] > 0) {
 					gFoodWaku[i].SendMessage("setImage",WAKU_STOCK);
 				}
@@ -114,7 +112,6 @@ public class GameRecipeFood : MonoBehaviour {
 	private void turnHalf() {
 		if(card.cook > 0) {
 			setFoodWaku();
-			// ?b?s?????s??
 			if(!display && card.display) {
 				display = card.display;
 				setFood();
@@ -123,7 +120,7 @@ public class GameRecipeFood : MonoBehaviour {
 	}
 
 	private void setFoodWaku() {
-		for(int i=0; i<6; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD_FOOD; i++) {
 			if(card.food[i] > 0) {
 				if(card.foodstock[i]) {
 					gFoodWaku[i].SendMessage("setImage",WAKU_STOCK);
@@ -136,7 +133,7 @@ public class GameRecipeFood : MonoBehaviour {
 	}
 
 	private void setEnabled(bool b) {
-		for(int i=0; i<6; i++) {
+		for(int i=0; i<CommonConst.ITEM_CARD_FOOD; i++) {
 			gFoodWaku[i].SendMessage("setEnabled",b);
 		}
 	}

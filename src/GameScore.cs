@@ -74,18 +74,17 @@ public class GameScore : MonoBehaviour {
 	//--------------------------------------------------
 
 	private void initScoreHiTitle() {
-		// Once the saved high score reaches highpoint, the target is the saved score itself (title
-		// 0).
+		// Once the saved high score reaches highpoint, the target is the saved score itself.
 		if(data.saveStage[data.stage].hiScore >= data.fileStage[data.stage].highpoint) {
-			data.scorehititle = 0;
+			data.scorehititle = GameConst.SCORE_HISCORE;
 			data.scorehipoint = data.saveStage[data.stage].hiScore;
 		}
 		else if(data.saveStage[data.stage].hiScore >= data.fileStage[data.stage].cardpoint) {
-			data.scorehititle = 2;
+			data.scorehititle = GameConst.SCORE_HIGH_POINT;
 			data.scorehipoint = data.fileStage[data.stage].highpoint;
 		}
 		else {
-			data.scorehititle = 1;
+			data.scorehititle = GameConst.SCORE_TARGET_POINT;
 			data.scorehipoint = data.fileStage[data.stage].cardpoint;
 		}
 		gScoreHiTitle.SendMessage("setImage",data.scorehititle);

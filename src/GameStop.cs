@@ -95,8 +95,8 @@ public class GameStop : ManagerGameMonoBehaviour
 		mStop.start();	
 		kStop.start();
 		
-		// The cursor always starts on item 0 when the menu opens.
-		data.selectStop=0;
+		// The cursor always starts on the first item when the menu opens.
+		data.selectStop=GameConst.STOP_REGAME;
 		gStopWaku.SendMessage("setStopInAfter",data.selectStop);
 	}
 	
@@ -113,11 +113,11 @@ public class GameStop : ManagerGameMonoBehaviour
     /// </summary>	
 	private void endManagerStopOut()
 	{
-		// An endresult of 0 goes to scene 4; any other value goes to scene 8.
-		if(data.endresult==0){
-			manager.managerScene(4);
+		// Resuming goes back to play; retrying or going back to the menu leaves it.
+		if(data.endresult==CommonConst.GAMEEND_NONE){
+			manager.managerScene(GameConst.SCENE_RESTART);
 		}else{
-			manager.managerScene(8);
+			manager.managerScene(GameConst.SCENE_OUT);
 		}
 	}
 	
@@ -127,18 +127,17 @@ public class GameStop : ManagerGameMonoBehaviour
     /// <param name="s">The item.</param>	
 	private void selectStopMenu(int s)
 	{
-		// Items 0, 1 and 2 map to endresult 0, 5 and 4. Any other value leaves endresult as it
-		// was.
+		// Any other value leaves endresult as it was.
 		switch(s)
 		{
-		case 0:
-			data.endresult=0;
+		case GameConst.STOP_REGAME:
+			data.endresult=CommonConst.GAMEEND_NONE;
 			break;
-		case 1:
-			data.endresult=5;
+		case GameConst.STOP_RESTART:
+			data.endresult=CommonConst.GAMEEND_RESTART;
 			break;
-		case 2:
-			data.endresult=4;
+		case GameConst.STOP_REMENU:
+			data.endresult=CommonConst.GAMEEND_RETMENU;
 			break;
 		}
 		startManagerStopOut();
@@ -163,7 +162,7 @@ public class GameStop : ManagerGameMonoBehaviour
 		
 		// メニュー移動音
 		if(bMoveSelect!=data.selectStop){
-			GetComponent<AudioSource>().PlayOneShot(sound[1]);
+			GetComponent<AudioSource>().PlayOneShot(sound[GameConst.SE_STOP_MOVE]);
 			gStopWaku.SendMessage("changeSelect",data.selectStop);
 		}else{
 		}
@@ -173,13 +172,13 @@ public class GameStop : ManagerGameMonoBehaviour
 			// Input is disabled before leaving, so one press cannot choose twice while the
 			// slide-out plays.
 			bKeyMouse=false;
-			GetComponent<AudioSource>().PlayOneShot(sound[0]);
+			GetComponent<AudioSource>().PlayOneShot(sound[GameConst.SE_STOP_SELECT]);
 			selectStopMenu(data.selectStop);
 		}else if(mStop.mouseCancel()||kStop.keyCancel()){
 			bKeyMouse=false;
-			GetComponent<AudioSource>().PlayOneShot(sound[0]);
-			// Cancel acts like choosing item 0.
-			selectStopMenu(0);
+			GetComponent<AudioSource>().PlayOneShot(sound[GameConst.SE_STOP_SELECT]);
+			// Cancel acts like choosing to resume.
+			selectStopMenu(GameConst.STOP_REGAME);
 		}else{}
 	}
 }

@@ -56,8 +56,7 @@ public class GameTimeTrable : ImageMonoBehaviour
 		CommonFunction.turnAnime(GetComponent<Animation>(),ANIME_NAME);
 		GetComponent<Animation>().Play(ANIME_NAME);
 		
-		// The sound plays only when data.scene is 2.
-		if(data.scene==2){
+		if(data.scene==GameConst.GAME_RETRABLE){
 			GetComponent<AudioSource>().PlayOneShot(sound);
 		}else{
 		}

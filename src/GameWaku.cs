@@ -57,7 +57,7 @@ public class GameWaku : MonoBehaviour {
 		// Grid of frame positions indexed [column, row], 7 columns by 5 rows; each column steps
 		// 0.64 right and each row steps 0.34 down and 0.18 left, e.g. [1,2] is (0.64-0.36, -0.68)
 		// = (0.28, -0.68).
-		POSITION_WAKU = new Vector3[7,5]
+		POSITION_WAKU = new Vector3[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y]
 		{{new Vector3(0.00f, 0.00f, 0),
 		  new Vector3(-0.18f, -0.34f, 0),
 		  new Vector3(-0.36f, -0.68f, 0),
@@ -106,16 +106,14 @@ public class GameWaku : MonoBehaviour {
 		// Position the whole frame group is reset to when the rotating-table turn starts.
 		POSITION_INIT = new Vector3(1.15f, -3.51f, 0);
 		// 弁当枠枠を生成
-		gWakuData = new GameObject[7, 5];
+		gWakuData = new GameObject[GameConst.FOOD_BELT_X, GameConst.FOOD_BELT_Y];
 		// Four overlapping frames per cell: normal and selected, each with a lit layer drawn one
 		// sorting order above so it covers its base frame.
-		gWakuDataOn = new GameObject[7, 5];
-		gWakuSelect = new GameObject[7, 5];
-		gWakuSelectOn = new GameObject[7, 5];
-		// Bounds 7 and 5 must match the sizes of POSITION_WAKU and of the belt grid used by the
-		// input classes.
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		gWakuDataOn = new GameObject[GameConst.FOOD_BELT_X, GameConst.FOOD_BELT_Y];
+		gWakuSelect = new GameObject[GameConst.FOOD_BELT_X, GameConst.FOOD_BELT_Y];
+		gWakuSelectOn = new GameObject[GameConst.FOOD_BELT_X, GameConst.FOOD_BELT_Y];
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				gWakuData[i, j] = Instantiate(preWakuData) as GameObject;
 				gWakuData[i, j].transform.parent = transform;
 				gWakuData[i, j].transform.localPosition = POSITION_WAKU[i,j];
@@ -138,8 +136,8 @@ public class GameWaku : MonoBehaviour {
 			}
 		}
 		// Entry frames exist only per row, shown when the cursor is on the last column.
-		gWakuIn = new GameObject[5];
-		for (int i=0; i<5; ++i) {
+		gWakuIn = new GameObject[GameConst.FOOD_BELT_Y];
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i] = Instantiate(preWakuData) as GameObject;
 			gWakuIn[i].transform.parent = transform;
 			gWakuIn[i].transform.localPosition = POSITION_WAKU_IN[i];
@@ -172,8 +170,8 @@ public class GameWaku : MonoBehaviour {
 		// turn and turnTrable.
 		data = d;
 
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				// blue is never assigned in this class, so it holds the int default of 0, the same
 				// value as IMAGE_BLUE.
 				gWakuData[i, j].SendMessage("setImage", blue);
@@ -182,7 +180,7 @@ public class GameWaku : MonoBehaviour {
 				gWakuSelectOn[i, j].SendMessage("setImage", IMAGE_YELLOW_ON);
 			}
 		}
-		for (int i=0; i<5; ++i) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i].SendMessage("setImage", blue);
 		}
 
@@ -197,19 +195,19 @@ public class GameWaku : MonoBehaviour {
 		setWaku();
 		// 枠回転開始
 		CommonFunction.turnAnime(GetComponent<Animation>(), ANIME_NAME);
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				gWakuDataOn[i, j].SendMessage("turn");
 				gWakuSelectOn[i, j].SendMessage("turn");
 				// Only the last column plays the out animation, as its boxes leave the belt while
 				// the entry frames play the in animation.
-				if (i==6) {
+				if (i==GameConst.FOOD_BELT_X-1) {
 					gWakuData[i, j].SendMessage("turnOut");
 					gWakuSelect[i, j].SendMessage("turnOut");
 				}
 			}
 		}
-		for (int i=0; i<5; ++i) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i].SendMessage("turnIn");
 		}
 	}
@@ -221,17 +219,17 @@ public class GameWaku : MonoBehaviour {
 		// edge frames change colour instead.
 		setWaku();
 		transform.localPosition = POSITION_INIT;
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				gWakuDataOn[i, j].SendMessage("turn");
 				gWakuSelectOn[i, j].SendMessage("turn");
 			}
 		}
-		for (int i=0; i<5; ++i) {
-			gWakuData[6, i].SendMessage("turnOutTrable");
-			gWakuSelect[6, i].SendMessage("turnOutTrable");
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
+			gWakuData[GameConst.FOOD_BELT_X-1, i].SendMessage("turnOutTrable");
+			gWakuSelect[GameConst.FOOD_BELT_X-1, i].SendMessage("turnOutTrable");
 		}
-		for (int i=0; i<5; ++i) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i].SendMessage("turnInTrable");
 		}
 	}
@@ -246,17 +244,17 @@ public class GameWaku : MonoBehaviour {
 			sTime = GetComponent<Animation>()[ANIME_NAME].time;
 			GetComponent<Animation>().Stop(ANIME_NAME);
 		}
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				gWakuDataOn[i, j].SendMessage("stop");
 				gWakuSelectOn[i, j].SendMessage("stop");
-				if (i==6) {
+				if (i==GameConst.FOOD_BELT_X-1) {
 					gWakuData[i, j].SendMessage("stopOut");
 					gWakuSelect[i, j].SendMessage("stopOut");
 				}
 			}
 		}
-		for (int i=0; i<5; ++i) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i].SendMessage("stopIn");
 		}
 	}
@@ -273,17 +271,17 @@ public class GameWaku : MonoBehaviour {
 			GetComponent<Animation>()[ANIME_NAME].time = sTime;
 			GetComponent<Animation>().Play(ANIME_NAME);
 		}
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				gWakuDataOn[i, j].SendMessage("restart");
 				gWakuSelectOn[i, j].SendMessage("restart");
-				if (i==6) {
+				if (i==GameConst.FOOD_BELT_X-1) {
 					gWakuData[i, j].SendMessage("restartOut");
 					gWakuSelect[i, j].SendMessage("restartOut");
 				}
 			}
 		}
-		for (int i=0; i<5; ++i) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i].SendMessage("restartIn");
 		}
 	}
@@ -310,27 +308,27 @@ public class GameWaku : MonoBehaviour {
 			// 縦方向
 			// Waku枠表示
 			if (data.frame.select) {
-				for (int i=0; i<5; ++i) {
+				for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 					gWakuSelect[data.frame.sx,i].GetComponent<Renderer>().enabled = true;
 					gWakuSelectOn[data.frame.sx,i].GetComponent<Renderer>().enabled = true;
 				}
 				// When cursor and selected column coincide, only the selected frame is shown so
 				// the two do not stack.
 				if (data.frame.x != data.frame.sx) {
-					for (int i=0; i<5; ++i) {
+					for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 						gWakuData[data.frame.x,i].GetComponent<Renderer>().enabled = true;
 						gWakuDataOn[data.frame.x,i].GetComponent<Renderer>().enabled = true;
 					}
 				}
 			} else {
-				for (int i=0; i<5; ++i) {
+				for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 					gWakuData[data.frame.x,i].GetComponent<Renderer>().enabled = true;
 					gWakuDataOn[data.frame.x,i].GetComponent<Renderer>().enabled = true;
 				}
 			}
 			// IN表示
-			if (data.frame.x == 6) {
-				for (int i=0; i<5; ++i) {
+			if (data.frame.x == GameConst.FOOD_BELT_X-1) {
+				for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 					gWakuIn[i].GetComponent<Renderer>().enabled = true;
 				}
 			}
@@ -349,7 +347,7 @@ public class GameWaku : MonoBehaviour {
 				gWakuDataOn[data.frame.x,data.frame.y].GetComponent<Renderer>().enabled = true;
 			}
 			// IN表示
-			if (data.frame.x == 6) {
+			if (data.frame.x == GameConst.FOOD_BELT_X-1) {
 				// frame.y must be 0..4 here, as it indexes the 5 entry frames.
 				gWakuIn[data.frame.y].GetComponent<Renderer>().enabled = true;
 			}
@@ -359,15 +357,15 @@ public class GameWaku : MonoBehaviour {
 	 * 処理開始前に枠を消す
 	 */
 	private void clearWaku() {
-		for (int i=0; i<7; ++i) {
-			for (int j=0; j<5; ++j) {
+		for (int i=0; i<GameConst.FOOD_BELT_X; ++i) {
+			for (int j=0; j<GameConst.FOOD_BELT_Y; ++j) {
 				gWakuData[i, j].GetComponent<Renderer>().enabled = false;
 				gWakuDataOn[i, j].GetComponent<Renderer>().enabled = false;
 				gWakuSelect[i, j].GetComponent<Renderer>().enabled = false;
 				gWakuSelectOn[i, j].GetComponent<Renderer>().enabled = false;
 			}
 		}
-		for (int i=0; i<5; ++i) {
+		for (int i=0; i<GameConst.FOOD_BELT_Y; ++i) {
 			gWakuIn[i].GetComponent<Renderer>().enabled = false;
 		}
 	}

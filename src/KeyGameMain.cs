@@ -138,22 +138,22 @@ public class KeyGameMain : KeyAction {
 				gFood.SendMessage("changeFood");
 				game.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[3]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_CHANGE]);
 			} else {
 				game.frame.setSelet();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[2]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_SELECT]);
 			}
 		} else if (data.key[KEY_CANCEL] == CONST_KEY_PUSH) {
 			data.key[KEY_CANCEL] = CONST_KEY_PUSH_AFTER;
 			if (game.frame.select) {
 				game.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[4]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_CANCEL]);
 			} else {
 				game.frame.changeSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[12]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_FRAME_CHANGE]);
 			}
 		}
 	}
@@ -162,8 +162,8 @@ public class KeyGameMain : KeyAction {
 	 * ゲームスピード：（通常）ボタン
 	 */
 	public bool keySpeedNormal() {
-		// 通常が選択されていない場合
-		if (game.selectSpeed == 0) {
+		// 通常が選択されている場合
+		if (game.selectSpeed == GameConst.GUIDE_SPEED_NORMAL) {
 			return false;
 		}
 		// ボタン処理
@@ -173,8 +173,8 @@ public class KeyGameMain : KeyAction {
 	 * ゲームスピード：加速ボタン
 	 */
 	public bool keySpeedAccel() {
-		// 加速が選択されていない場合
-		if (game.selectSpeed == 1) {
+		// 加速が選択されている場合
+		if (game.selectSpeed == GameConst.GUIDE_SPEED_ACCEL) {
 			return false;
 		}
 		// ボタン処理

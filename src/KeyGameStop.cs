@@ -32,9 +32,9 @@ public class KeyGameStop : KeyAction {
 		case MOVE_UP:
 		{
 			// Menu index is kept within 0..2 for the three items.
-			if (game.selectStop == 0) {
+			if (game.selectStop == GameConst.STOP_REGAME) {
 				if (loop) {
-					game.selectStop = 2;
+					game.selectStop = GameConst.STOP_REMENU;
 				}
 			} else {
 				game.selectStop--;
@@ -43,9 +43,9 @@ public class KeyGameStop : KeyAction {
 		break;
 		case MOVE_DOWN:
 		{
-			if (game.selectStop == 2) {
+			if (game.selectStop == GameConst.STOP_REMENU) {
 				if (loop) {
-					game.selectStop = 0;
+					game.selectStop = GameConst.STOP_REGAME;
 				}
 			} else {
 				game.selectStop++;

@@ -76,8 +76,8 @@ public class MainDataGame {
 	/// stale state.
 	/// </summary>
 	public void init() {
-		scene			= 0;
-		endresult		= 0;
+		scene			= GameConst.GAME_MAIN;
+		endresult		= CommonConst.GAMEEND_NONE;
 		dataNext		= new Queue<int[]>();
 
 		stage			= 0;
@@ -92,31 +92,29 @@ public class MainDataGame {
 		timeelapse		= 0;
 		timetrable		= 0;
 
-		next			= new StatusFood[5];
+		next			= new StatusFood[GameConst.FOOD_NEXT];
 		for (int i = 0; i < next.Length; i++) {
 			next[i]		= new StatusFood();
 		}
 
-		// Seven rows of five slots; the five matches the length of beltstock, beltcook, lost and
-		// trable.
-		belt			= new int[7,5];
-		beltstock		= new StatusFood[5];
-		beltcook		= new StatusFood[5];
+		belt			= new int[GameConst.FOOD_BELT_X,GameConst.FOOD_BELT_Y];
+		beltstock		= new StatusFood[GameConst.FOOD_BELT_Y];
+		beltcook		= new StatusFood[GameConst.FOOD_BELT_Y];
 		for (int i = 0; i < beltstock.Length; i++) {
 			beltstock[i]	= new StatusFood();
 			beltcook[i]		= new StatusFood();
 		}
 
-		stock			= new StatusFood[10];
-		stockcook		= new StatusFood[10];
+		stock			= new StatusFood[GameConst.FOOD_STOCK];
+		stockcook		= new StatusFood[GameConst.FOOD_STOCK];
 		for (int i = 0; i < stock.Length; i++) {
 			stock[i]		= new StatusFood();
 			stockcook[i]	= new StatusFood();
 		}
 
-		lost			= new int[5];
-		cookmiddle		= new StatusFood[10];
-		middle			= new StatusFood[10];
+		lost			= new int[GameConst.FOOD_LOST];
+		cookmiddle		= new StatusFood[GameConst.FOOD_MIDDLE];
+		middle			= new StatusFood[GameConst.FOOD_MIDDLE];
 		for (int i = 0; i < cookmiddle.Length; i++) {
 			cookmiddle[i]		= new StatusFood();
 		}
@@ -125,15 +123,15 @@ public class MainDataGame {
 		}
 		catmiddle		= new StatusFood();
 
-		trable			= new int[5];
-		middlenext		= new StatusFood[5];
+		trable			= new int[GameConst.FOOD_TRABLE];
+		middlenext		= new StatusFood[GameConst.FOOD_NEXT];
 		for (int i = 0; i < middlenext.Length; i++) {
 			middlenext[i]	= new StatusFood();
 		}
 
 		frame			= new StatusFrame();
 		// Four recipe cards, each holding up to six food slots.
-		card			= new StatusCard[4];
+		card			= new StatusCard[CommonConst.ITEM_CARD];
 		for (int i = 0; i < card.Length; i++) {
 			card[i]	= new StatusCard();
 		}
@@ -142,8 +140,8 @@ public class MainDataGame {
 		scorehipoint	= 0;
 		trableClean		= 0;
 		overGuide		= false;
-		selectStop		= 0;
-		selectSpeed		= 0;
+		selectStop		= GameConst.STOP_REGAME;
+		selectSpeed		= GameConst.GUIDE_SPEED_NORMAL;
 		overSpeedNormal	= false;
 		overSpeedAccel	= false;
 	}

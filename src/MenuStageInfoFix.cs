@@ -103,7 +103,6 @@ public class MenuStageInfoFix : MonoBehaviour {
 		// data is kept because changeInfo reads it later; changeInfo must not run before init.
 		data = d;
 
-		// Layout is set before the frames load their titles; the order does not matter to either.
 		changeInfo(data.selectStage);
 
 		for(int i = 0; i < MENU_STAGE_WAKU_L; i++) {
@@ -119,15 +118,14 @@ public class MenuStageInfoFix : MonoBehaviour {
 		// shown and the rows below shift down.
 		if(data.saveStage[i].hiScore >= data.fileStage[i].cardpoint) {
 			gStageLine[5].GetComponent<Renderer>().enabled = true;
-			gStageSubWakuS[1].SendMessage("setEnabled", true);
-			// 5 must match MENU_STAGE_WAKU_S and the length of both position tables.
-			for(int j = 0; j < 5; j++) {
+			gStageSubWakuS[MENU_STAGE_WAKU_S_HIGH].SendMessage("setEnabled", true);
+			for(int j = 0; j < MENU_STAGE_WAKU_S; j++) {
 				gStageSubWakuS[j].transform.localPosition = POSITION_WAKU_S_HIGH[j];
 			}
 		} else {
 			gStageLine[5].GetComponent<Renderer>().enabled = false;
-			gStageSubWakuS[1].SendMessage("setEnabled", false);
-			for(int j = 0; j < 5; j++) {
+			gStageSubWakuS[MENU_STAGE_WAKU_S_HIGH].SendMessage("setEnabled", false);
+			for(int j = 0; j < MENU_STAGE_WAKU_S; j++) {
 				gStageSubWakuS[j].transform.localPosition = POSITION_WAKU_S[j];
 			}
 		}

@@ -104,7 +104,7 @@ public class MenuStageInfoVariable : MonoBehaviour {
 	void changeInfo(int i) {
 		// ステージポイント
 		if(data.saveStage[i].hiScore >= data.fileStage[i].cardpoint) {
-			gStagePoint[1].SetActive(true);
+			gStagePoint[MENU_POINT_HIGH_TARGET].SetActive(true);
 			for(int j = 0; j < ITEM_MENU_POINT; j++) {
 				gStagePoint[j].transform.localPosition = POSITION_POINT_HIGH[j];
 			}
@@ -112,10 +112,10 @@ public class MenuStageInfoVariable : MonoBehaviour {
 			gStageCookCombo.transform.localPosition		= POSITION_COMBO_HIGH[MENU_COOK_COMBO];
 			gStageSweetCombo.transform.localPosition	= POSITION_COMBO_HIGH[MENU_SWEET_COMBO];
 		} else {
-			gStagePoint[1].SetActive(false);
+			gStagePoint[MENU_POINT_HIGH_TARGET].SetActive(false);
 			for(int j = 0; j < ITEM_MENU_POINT; j++) {
 				// The hidden high-target row keeps its old position; it is never drawn.
-				if(j == 1) {
+				if(j == MENU_POINT_HIGH_TARGET) {
 					continue;
 				}
 				gStagePoint[j].transform.localPosition = POSITION_POINT[j];
@@ -136,7 +136,7 @@ public class MenuStageInfoVariable : MonoBehaviour {
 		gStagePoint[MENU_POINT_TARGET  ].SendMessage("setData",  data);
 		// An inactive object receives no SendMessage, so the high target is only updated while
 		// shown.
-		if(gStagePoint[1].activeSelf)
+		if(gStagePoint[MENU_POINT_HIGH_TARGET].activeSelf)
 			gStagePoint[MENU_POINT_HIGH_TARGET].SendMessage("setData",  data);
 		gStagePoint[MENU_POINT_HISCORE ].SendMessage("setData",  data);
 

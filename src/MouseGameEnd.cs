@@ -40,7 +40,7 @@ public class MouseGameEnd : MouseAction {
 			return false;
 		}
 		if (ml == MOUSE_PRESS) {
-			// Moved to OLD so a single press is consumed once.
+			// Moved to MOUSE_PRESS_AFTER so a single press is consumed once.
 			ml = MOUSE_PRESS_AFTER;
 			return true;
 		}

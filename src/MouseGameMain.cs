@@ -88,13 +88,13 @@ public class MouseGameMain : MouseAction {
 			data.overGuide = false;
 		}
 		// ゲームスピードボタン（通常）
-		if (data.selectSpeed == 1 && rect_speed_normal.isRect(0, 0, pMouse.x, pMouse.y)) {
+		if (data.selectSpeed == GameConst.GUIDE_SPEED_ACCEL && rect_speed_normal.isRect(0, 0, pMouse.x, pMouse.y)) {
 			data.overSpeedNormal = true;
 		} else {
 			data.overSpeedNormal = false;
 		}
 		// ゲームスピードボタン（加速）
-		if (data.selectSpeed == 0 && rect_speed_accel.isRect(0, 0, pMouse.x, pMouse.y)) {
+		if (data.selectSpeed == GameConst.GUIDE_SPEED_NORMAL && rect_speed_accel.isRect(0, 0, pMouse.x, pMouse.y)) {
 			data.overSpeedAccel = true;
 		} else {
 			data.overSpeedAccel = false;
@@ -206,7 +206,7 @@ public class MouseGameMain : MouseAction {
 			return;
 		}
 		if (ml == MOUSE_PRESS) {
-			// Moved to OLD so one click triggers one select or swap.
+			// Moved to MOUSE_PRESS_AFTER so one click triggers one select or swap.
 			ml = MOUSE_PRESS_AFTER;
 			if (data.frame.select) {
 				if (data.frame.extend) {
@@ -225,22 +225,22 @@ public class MouseGameMain : MouseAction {
 				gFood.SendMessage("changeFood");
 				data.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[3]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_CHANGE]);
 			} else {
 				data.frame.setSelet();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[2]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_SELECT]);
 			}
 		} else if (mr == MOUSE_PRESS) {
 			mr = MOUSE_PRESS_AFTER;
 			if (data.frame.select) {
 				data.frame.clearSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[4]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_CANCEL]);
 			} else {
 				data.frame.changeSelect();
 				gWaku.SendMessage("setWaku");
-				audio.PlayOneShot(sound[12]);
+				audio.PlayOneShot(sound[GameConst.SE_GAME_FRAME_CHANGE]);
 			}
 		}
 	}
@@ -270,8 +270,8 @@ public class MouseGameMain : MouseAction {
 			return false;
 		}
 		if (ml == MOUSE_PRESS_SPEED_NORMAL) {
-			// Reset to NOT rather than OLD, and the hover flag is cleared, since the button is
-			// hidden after switching speed.
+			// Reset to MOUSE_NONE rather than MOUSE_PRESS_AFTER, and the hover flag is cleared,
+			// since the button is hidden after switching speed.
 			ml = MOUSE_NONE;
 			data.overSpeedNormal = false;
 			return true;

@@ -21,12 +21,11 @@ public class MouseMenuHowto : MouseAction {
 		this.setData (d.dataKeyMouse);
 	}
 	protected override void mouseActionDetail(){
-		// mr cycles 0 (up), 1 (pressed), 2 (consumed). It goes back to 0 only on release, so one
-		// press is reported once.
-		if (this.mr == 0 && Input.GetMouseButtonDown (1)) {
-			this.mr = 1;
-		} else if (Input.GetMouseButtonUp (1)) {
-			this.mr = 0;
+		// mr goes back to MOUSE_NONE only on release, so one press is reported once.
+		if (this.mr == MOUSE_NONE && Input.GetMouseButtonDown (MOUSE_RIGHT)) {
+			this.mr = MOUSE_PRESS;
+		} else if (Input.GetMouseButtonUp (MOUSE_RIGHT)) {
+			this.mr = MOUSE_NONE;
 		}
 	}
 	public void mouseMoveSelect(){
@@ -45,9 +44,10 @@ public class MouseMenuHowto : MouseAction {
 		if (this.isMouseControl () == true) {
 			return false;
 		}
-		// Setting 2 consumes the press so later calls return false until the button is released.
-		if (this.mr == 1) {
-			this.mr = 2;
+		// MOUSE_PRESS_AFTER consumes the press so later calls return false until the button is
+		// released.
+		if (this.mr == MOUSE_PRESS) {
+			this.mr = MOUSE_PRESS_AFTER;
 			return true;
 		} else {
 			return false;

@@ -22,10 +22,10 @@ public class MouseMenuMain : MouseAction {
 		// A left press only counts when it starts over an entry. A press elsewhere leaves ml
 		// unchanged.
 		if (this.isLeftClick () == true) {
-			if (this.ml == 0 && Input.GetMouseButtonDown (0)) {
-				this.ml = 1;
-			} else if (Input.GetMouseButtonUp (0)) {
-				this.ml = 0;
+			if (this.ml == MOUSE_NONE && Input.GetMouseButtonDown (MOUSE_LEFT)) {
+				this.ml = MOUSE_PRESS;
+			} else if (Input.GetMouseButtonUp (MOUSE_LEFT)) {
+				this.ml = MOUSE_NONE;
 			}
 		}
 	}
@@ -56,10 +56,10 @@ public class MouseMenuMain : MouseAction {
 		if (this.isMouseControl () == true) {
 			return false;
 		}
-		// Returns true once per press. ml is set to 2 until mouseActionDetail sees the button
-		// released.
-		if (this.ml == 1) {
-			this.ml = 2;
+		// Returns true once per press. ml stays MOUSE_PRESS_AFTER until mouseActionDetail sees
+		// the button released.
+		if (this.ml == MOUSE_PRESS) {
+			this.ml = MOUSE_PRESS_AFTER;
 			return true;
 		} else {
 			return false;

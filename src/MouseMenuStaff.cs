@@ -10,19 +10,18 @@ public class MouseMenuStaff : MouseAction {
 		this.setData (d.dataKeyMouse);
 	}
 	protected override void mouseActionDetail(){
-		// mr is 1 on a fresh press, 2 once consumed, and back to 0 on release.
-		if (this.mr == 0 && Input.GetMouseButtonDown (1)) {
-			this.mr = 1;
-		} else if (Input.GetMouseButtonUp (1)) {
-			this.mr = 0;
+		if (this.mr == MOUSE_NONE && Input.GetMouseButtonDown (MOUSE_RIGHT)) {
+			this.mr = MOUSE_PRESS;
+		} else if (Input.GetMouseButtonUp (MOUSE_RIGHT)) {
+			this.mr = MOUSE_NONE;
 		}
 	}
 	public bool mouseCancel(){
 		if (this.isMouseControl () == true) {
 			return false;
 		}
-		if (this.mr == 1) {
-			this.mr = 2;
+		if (this.mr == MOUSE_PRESS) {
+			this.mr = MOUSE_PRESS_AFTER;
 			return true;
 		} else {
 			return false;

@@ -27,16 +27,16 @@ public class MouseMenuStage : MouseAction {
 		// A left press is only recorded over a stage button. The right button cancels from
 		// anywhere on screen.
 		if (this.isLeftClick () == true) {
-			if (this.ml == 0 && Input.GetMouseButtonDown (0)) {
-				this.ml = 1;
-			} else if (Input.GetMouseButtonUp (0)) {
-				this.ml = 0;
+			if (this.ml == MOUSE_NONE && Input.GetMouseButtonDown (MOUSE_LEFT)) {
+				this.ml = MOUSE_PRESS;
+			} else if (Input.GetMouseButtonUp (MOUSE_LEFT)) {
+				this.ml = MOUSE_NONE;
 			}
 		}
-		if (this.mr == 0 && Input.GetMouseButtonDown (1)) {
-			this.mr = 1;
-		} else if (Input.GetMouseButtonUp (1)) {
-			this.mr = 0;
+		if (this.mr == MOUSE_NONE && Input.GetMouseButtonDown (MOUSE_RIGHT)) {
+			this.mr = MOUSE_PRESS;
+		} else if (Input.GetMouseButtonUp (MOUSE_RIGHT)) {
+			this.mr = MOUSE_NONE;
 		}
 	}
 	private bool isLeftClick(){
@@ -65,9 +65,9 @@ public class MouseMenuStage : MouseAction {
 		if (this.isMouseControl () == true) {
 			return false;
 		}
-		// ml moves to 2 so the same press is not read twice.
-		if (this.ml == 1) {
-			this.ml = 2;
+		// ml moves to MOUSE_PRESS_AFTER so the same press is not read twice.
+		if (this.ml == MOUSE_PRESS) {
+			this.ml = MOUSE_PRESS_AFTER;
 			return true;
 		} else {
 			return false;
@@ -77,9 +77,9 @@ public class MouseMenuStage : MouseAction {
 		if (this.isMouseControl () == true) {
 			return false;
 		}
-		// mr moves to 2 so the same press is not read twice.
-		if (this.mr == 1) {
-			this.mr = 2;
+		// mr moves to MOUSE_PRESS_AFTER so the same press is not read twice.
+		if (this.mr == MOUSE_PRESS) {
+			this.mr = MOUSE_PRESS_AFTER;
 			return true;
 		} else {
 			return false;

@@ -10,19 +10,19 @@ public class MouseTitleMain : MouseAction {
 		this.setData (d.dataKeyMouse);
 	}
 	protected override void mouseActionDetail(){
-		if (this.ml == 0 && Input.GetMouseButtonDown (0)) {
-			this.ml = 1;
-		} else if (Input.GetMouseButtonUp (0)) {
-			this.ml = 0;
+		if (this.ml == MOUSE_NONE && Input.GetMouseButtonDown (MOUSE_LEFT)) {
+			this.ml = MOUSE_PRESS;
+		} else if (Input.GetMouseButtonUp (MOUSE_LEFT)) {
+			this.ml = MOUSE_NONE;
 		}
 	}
 	public bool mouseOK(){
 		if (this.isMouseControl () == true) {
 			return false;
 		}
-		// Reports each press only once. ml stays 2 until the button is released.
-		if (this.ml == 1) {
-			this.ml = 2;
+		// Reports each press only once. ml stays MOUSE_PRESS_AFTER until the button is released.
+		if (this.ml == MOUSE_PRESS) {
+			this.ml = MOUSE_PRESS_AFTER;
 			return true;
 		} else {
 			return false;

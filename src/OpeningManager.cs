@@ -7,8 +7,8 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class OpeningManager : MonoBehaviour {
 	/// <summary>
-	/// Steps in the order they run. SCENE_MESSAGE comes after SCENE_FADE_OUT, so the numbers do not
-	/// follow time order.
+	/// Steps in the order they run. SCENE_MESSAGE, after SCENE_FADE_OUT, is the save message, not
+	/// the story's messages.
 	/// </summary>
 	private const int SCENE_FADE_IN = 0;
 	private const int SCENE_WAKU_START = 1;
@@ -44,14 +44,14 @@ public class OpeningManager : MonoBehaviour {
 	private void Awake(){
 		// Must run before Start and before any send, because everything else uses the objects
 		// found here.
-		this.findGameObject (); //find,getcomponent部分で使用。先頭に置く。
+		this.findGameObject ();
 		this.mOpening = new MouseOpeningMain ();
 		this.kOpening = new KeyOpeningMain ();
 	}
 	// Use this for initialization
 	void Start () {
 		// Sets which screen is current, for the shared data.
-		this.common.currentscreen = 1;
+		this.common.currentscreen = CommonConst.SCENE_OPENING;
 		this.scene = OpeningManager.SCENE_FADE_IN;
 		this.mScene = 0;
 		this.iPicture = 0;
@@ -89,9 +89,9 @@ public class OpeningManager : MonoBehaviour {
 		switch(this.scene){
 		case OpeningManager.SCENE_FADE_IN:
 			this.gBlack.SendMessage("startAnimeFadeIn");
-			// Skipping is only offered when forscreen is 2. Otherwise the guide is never shown and
-			// input is never read.
-			if (common.forscreen == 2) {
+			// Skipping is only offered when coming from the menu. Otherwise the guide is never
+			// shown and input is never read.
+			if (common.forscreen == CommonConst.SCENE_MENU) {
 				this.gOpeningGuide.GetComponent<Renderer>().enabled = true;
 				this.gOpeningGuide.GetComponent<Animation> ().Play ("opening_guide_in");
 			}
@@ -103,7 +103,7 @@ public class OpeningManager : MonoBehaviour {
 			// Only waku_1 calls back (endWaku). The other clips run without driving the sequence.
 			this.gOpeningFirst[0].SendMessage("startAnimeOpeningPart");
 			this.gOpeningFirst[1].SendMessage("startAnimeOpeningFirst");
-			if (this.common.forscreen == 2) {
+			if (this.common.forscreen == CommonConst.SCENE_MENU) {
 				this.bKeyMouse = true;
 			}
 			break;
@@ -123,7 +123,7 @@ public class OpeningManager : MonoBehaviour {
 			this.common.saveOpening();
 			break;
 		case OpeningManager.SCENE_END:
-			this.common.forscreen = 1;
+			this.common.forscreen = CommonConst.SCENE_OPENING;
 			SceneManager.LoadScene ("menu");
 			break;
 		}

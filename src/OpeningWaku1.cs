@@ -17,9 +17,7 @@ public class OpeningWaku1 : ManagerOpeningMonoBehaviour {
 	void Update () {
 	}
 	private void startAnimeWaku1(){
-		// Plays the literal name, which must stay equal to ANIME_NAME for stopAnimation to find
-		// it.
-		this.GetComponent<Animation> ().Play ("opening_waku1");
+		this.GetComponent<Animation> ().Play (this.ANIME_NAME);
 	}
 	private void eventEndAnimeWaku1(){
 		this.manager.endWaku ();

@@ -21,11 +21,11 @@ public class StatusCard {
 	public StatusCard() {
 		id			= 0;
 		point		= 0;
-		food		= new int[6];
-		foodcook	= new bool[6];
-		foodstock	= new bool[6];
-		for (int i = 0; i < 6; i++) {
-			food[i] = 0;
+		food		= new int[CommonConst.ITEM_CARD_FOOD];
+		foodcook	= new bool[CommonConst.ITEM_CARD_FOOD];
+		foodstock	= new bool[CommonConst.ITEM_CARD_FOOD];
+		for (int i = 0; i < CommonConst.ITEM_CARD_FOOD; i++) {
+			food[i] = GameConst.FOOD_NONE;
 			foodcook[i] = false;
 			foodstock[i] = false;
 		}
@@ -53,8 +53,8 @@ public class StatusCard {
 	/// </summary>
 	public bool isCook() {
 		ret = true;
-		for (int i = 0; i < 6; i++) {
-			if (food[i]	!= GameConst.FOOD_NONE && !foodcook[i]) {
+		for (int i = 0; i < CommonConst.ITEM_CARD_FOOD; i++) {
+			if (food[i] != GameConst.FOOD_NONE && !foodcook[i]) {
 				ret = false;
 				break;
 			}
@@ -63,19 +63,19 @@ public class StatusCard {
 	}
 
 	public void clearFoodCook() {
-		for (int i = 0; i < 6; i++) {
+		for (int i = 0; i < CommonConst.ITEM_CARD_FOOD; i++) {
 			foodcook[i]		= false;
 		}
 	}
 
 	/// <summary>
-	/// combo is capped at 99 but comboanime has no cap; maxcombo follows the capped value.
+	/// combo is capped at MAX_RECIPE_COMBO but comboanime has no cap; maxcombo follows the capped value.
 	/// </summary>
 	public void plusCombo() {
 		combo++;
 		comboanime++;
-		if (combo > 99) {
-			combo = 99;
+		if (combo > GameConst.MAX_RECIPE_COMBO) {
+			combo = GameConst.MAX_RECIPE_COMBO;
 		}
 		if (maxcombo < combo) {
 			maxcombo = combo;

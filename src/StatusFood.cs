@@ -17,7 +17,7 @@ public class StatusFood {
 	}
 
 	public void clear() {
-		food		= 0;
+		food		= GameConst.FOOD_NONE;
 		current		= 0;
 		after		= 0;
 		card		= 0;

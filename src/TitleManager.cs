@@ -36,7 +36,7 @@ public class TitleManager : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		this.common.currentscreen = 0;
+		this.common.currentscreen = CommonConst.SCENE_TITLE;
 		// Sent in Start, after every object's Awake, so TitleBlack can accept it.
 		this.gTitleBlack.SendMessage ("setManager",this);
 		this.gTitleMain.SetActive (false);
@@ -98,9 +98,9 @@ public class TitleManager : MonoBehaviour {
 		this.managerScene (TitleManager.SCENE_CHANGE);
 	}
 	private void startManagerChange(){
-		this.common.forscreen = 0;
-		// opening == 1 means the opening has been seen, so it is skipped.
-		if (this.common.dataSave.opening == 1) {
+		this.common.forscreen = CommonConst.SCENE_TITLE;
+		// The opening is skipped once it has been seen.
+		if (this.common.dataSave.opening == CommonConst.ON) {
 			SceneManager.LoadScene ("menu");
 		} else {
 			SceneManager.LoadScene ("opening");
