@@ -15,14 +15,13 @@ public class GameFood : MonoBehaviour {
 	GameObject	gFoodLost;
 	GameObject	gFoodMiddle;
 	GameObject	gFoodCookToMiddle;
-	GameObject	gFoodMiddletoNext;
+	GameObject	gFoodMiddleToNext;
 	GameObject	gFoodBlackCat;
 	GameObject	gFoodTrable;
 
 	/// <summary>
 	/// Every Find throws if its child is missing, so the child names here must match the hierarchy
-	/// exactly, including "FoodMiddleToNext" and "FoodTrableWitch", which differ from their field
-	/// names.
+	/// exactly, including "FoodTrableWitch", which differs from its field name.
 	/// </summary>
 	void Awake() {
 		gFoodNext					= transform.Find( "FoodNext" ).gameObject;
@@ -35,7 +34,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					= transform.Find( "FoodLost" ).gameObject;
 		gFoodMiddle					= transform.Find( "FoodMiddle" ).gameObject;
 		gFoodCookToMiddle			= transform.Find( "FoodCookToMiddle" ).gameObject;
-		gFoodMiddletoNext			= transform.Find( "FoodMiddleToNext" ).gameObject;
+		gFoodMiddleToNext			= transform.Find( "FoodMiddleToNext" ).gameObject;
 		gFoodBlackCat				= transform.Find( "FoodBlackCat" ).gameObject;
 		gFoodTrable					= transform.Find( "FoodTrableWitch" ).gameObject;
 	}
@@ -61,7 +60,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					.SendMessage( "init", d );
 		gFoodMiddle					.SendMessage( "init", d );
 		gFoodCookToMiddle			.SendMessage( "init", d );
-		gFoodMiddletoNext			.SendMessage( "init", d );
+		gFoodMiddleToNext			.SendMessage( "init", d );
 		gFoodBlackCat				.SendMessage( "init", d );
 		gFoodTrable					.SendMessage( "init", d );
 	}
@@ -87,7 +86,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					.SendMessage( "turn" );
 		gFoodMiddle					.SendMessage( "turn" );
 		gFoodCookToMiddle			.SendMessage( "turn" );
-		gFoodMiddletoNext			.SendMessage( "turn" );
+		gFoodMiddleToNext			.SendMessage( "turn" );
 		gFoodBlackCat				.SendMessage( "turn" );
 		gFoodTrable					.SendMessage( "turn" );
 	}
@@ -107,7 +106,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					.SendMessage( "turn" );
 		gFoodMiddle					.SendMessage( "turn" );
 		gFoodCookToMiddle			.SendMessage( "turn" );
-		gFoodMiddletoNext			.SendMessage( "turnTrable" );
+		gFoodMiddleToNext			.SendMessage( "turnTrable" );
 		gFoodBlackCat				.SendMessage( "turn" );
 		gFoodTrable					.SendMessage( "turnTrable" );
 	}
@@ -131,7 +130,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					.SendMessage( "stop" );
 		gFoodMiddle					.SendMessage( "stop" );
 		gFoodCookToMiddle			.SendMessage( "stop" );
-		gFoodMiddletoNext			.SendMessage( "stop" );
+		gFoodMiddleToNext			.SendMessage( "stop" );
 		gFoodBlackCat				.SendMessage( "stop" );
 		gFoodTrable					.SendMessage( "stop" );
 	}
@@ -147,7 +146,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					.SendMessage( "restart" );
 		gFoodMiddle					.SendMessage( "restart" );
 		gFoodCookToMiddle			.SendMessage( "restart" );
-		gFoodMiddletoNext			.SendMessage( "restart" );
+		gFoodMiddleToNext			.SendMessage( "restart" );
 		gFoodBlackCat				.SendMessage( "restart" );
 		gFoodTrable					.SendMessage( "restart" );
 	}
@@ -167,7 +166,7 @@ public class GameFood : MonoBehaviour {
 		gFoodLost					.SendMessage( "turn" );
 		gFoodMiddle					.SendMessage( "over" );
 		gFoodCookToMiddle			.SendMessage( "turn" );
-		gFoodMiddletoNext			.SendMessage( "over" );
+		gFoodMiddleToNext			.SendMessage( "over" );
 		gFoodBlackCat				.SendMessage( "turn" );
 		gFoodTrable					.SendMessage( "over" );
 	}

@@ -140,7 +140,7 @@ public class KeyGameMain : KeyAction {
 				gWaku.SendMessage("setWaku");
 				audio.PlayOneShot(sound[GameConst.SE_GAME_CHANGE]);
 			} else {
-				game.frame.setSelet();
+				game.frame.setSelect();
 				gWaku.SendMessage("setWaku");
 				audio.PlayOneShot(sound[GameConst.SE_GAME_SELECT]);
 			}

@@ -28,7 +28,7 @@ public class MenuHowtoBase : MonoBehaviour
 	{
 		Vector3 pImage = new Vector3();
 		Vector3 pData = new Vector3();
-		Vector3 pCharcter = new Vector3();
+		Vector3 pCharacter = new Vector3();
 		
 		// The children are looked up here because this is reached by SendMessage from the parent's
 		// Start, and at that point Awake may not have found them.
@@ -42,44 +42,44 @@ public class MenuHowtoBase : MonoBehaviour
 		case 0:
 			pImage.y = -1.15f;
 			pData.y = -2.4f;
-			pCharcter.x = 7.14f;
-			pCharcter.y = -2.32f;
+			pCharacter.x = 7.14f;
+			pCharacter.y = -2.32f;
 			break;
 		case 1:
 			pImage.y = -1.4f;
 			pData.y = -2.35f;
-			pCharcter.x = 7.08f;
-			pCharcter.y = -2.38f;
+			pCharacter.x = 7.08f;
+			pCharacter.y = -2.38f;
 			break;
 		case 2:
 			pImage.y = -1.3f;
 			pData.y = -2.7f;
-			pCharcter.x = 7.1f;
-			pCharcter.y = -2.45f;
+			pCharacter.x = 7.1f;
+			pCharacter.y = -2.45f;
 			break;
 		case 3:
 			pImage.y = -1.15f;
 			pData.y = -2.52f;
-			pCharcter.x = 7.31f;
-			pCharcter.y = -2.1f;
+			pCharacter.x = 7.31f;
+			pCharacter.y = -2.1f;
 			break;
 		case 4:
 			pImage.y = -1.25f;
 			pData.y = -2.7f;
-			pCharcter.x = 7.08f;
-			pCharcter.y = -2.73f;
+			pCharacter.x = 7.08f;
+			pCharacter.y = -2.73f;
 			break;
 		case 5:
 			pImage.y = -1.25f;
 			pData.y = -2.45f;
-			pCharcter.x = 7.1f;
-			pCharcter.y = -2.32f;
+			pCharacter.x = 7.1f;
+			pCharacter.y = -2.32f;
 			break;
 		case 6:
 			pImage.y = -1.15f;
 			pData.y = -2.45f;
-			pCharcter.x = 7.0f;
-			pCharcter.y = -2.45f;
+			pCharacter.x = 7.0f;
+			pCharacter.y = -2.45f;
 			break;
 		}
 		
@@ -91,7 +91,7 @@ public class MenuHowtoBase : MonoBehaviour
 		
 		gImage.transform.position = pImage;
 		gData.transform.position = pData;
-		gCharacter.transform.position = pCharcter;	
+		gCharacter.transform.position = pCharacter;	
 	}
 	
 	/// <summary>
@@ -102,7 +102,7 @@ public class MenuHowtoBase : MonoBehaviour
 	{
 		Vector3 pImage = new Vector3();
 		Vector3 pData = new Vector3();
-		Vector3 pCharcter = new Vector3();
+		Vector3 pCharacter = new Vector3();
 		
 		setInit();
 		pImage.x = 3.25f;
@@ -113,44 +113,44 @@ public class MenuHowtoBase : MonoBehaviour
 		case 0:
 			pImage.y = -3.7f;
 			pData.y = -4.92f;
-			pCharcter.x = 7.14f;
-			pCharcter.y = -4.64f;
+			pCharacter.x = 7.14f;
+			pCharacter.y = -4.64f;
 			break;
 		case 1:
 			pImage.y = -4.25f;
 			pData.y = -5.28f;
-			pCharcter.x = 7.08f;
-			pCharcter.y = -4.62f;
+			pCharacter.x = 7.08f;
+			pCharacter.y = -4.62f;
 			break;
 		case 2:
 			pImage.y = -4.1f;
 			pData.y = -5.28f;
-			pCharcter.x = 7.1f;
-			pCharcter.y = -4.62f;
+			pCharacter.x = 7.1f;
+			pCharacter.y = -4.62f;
 			break;
 		case 3:
 			pImage.y = -3.4f;
 			pData.y = -4.92f;
-			pCharcter.x = 7.14f;
-			pCharcter.y = -4.62f;
+			pCharacter.x = 7.14f;
+			pCharacter.y = -4.62f;
 			break;
 		case 4:
 			pImage.y = -4.55f;
 			pData.y = -5.28f;
-			pCharcter.x = 7.08f;
-			pCharcter.y = -4.62f;
+			pCharacter.x = 7.08f;
+			pCharacter.y = -4.62f;
 			break;
 		case 5:
 			pImage.y = -4.0f;
 			pData.y = -5.28f;
-			pCharcter.x = 6.95f;
-			pCharcter.y = -4.47f;
+			pCharacter.x = 6.95f;
+			pCharacter.y = -4.47f;
 			break;
 		case 6:
 			pImage.y = -4.0f;
 			pData.y = -4.92f;
-			pCharcter.x = 7.0f;
-			pCharcter.y = -4.62f;
+			pCharacter.x = 7.0f;
+			pCharacter.y = -4.62f;
 			break;
 		}
 		
@@ -160,7 +160,7 @@ public class MenuHowtoBase : MonoBehaviour
 		
 		gImage.transform.position = pImage;
 		gData.transform.position = pData;
-		gCharacter.transform.position = pCharcter;	
+		gCharacter.transform.position = pCharacter;	
 	}
 	
 	private void setInit()

@@ -227,7 +227,7 @@ public class MouseGameMain : MouseAction {
 				gWaku.SendMessage("setWaku");
 				audio.PlayOneShot(sound[GameConst.SE_GAME_CHANGE]);
 			} else {
-				data.frame.setSelet();
+				data.frame.setSelect();
 				gWaku.SendMessage("setWaku");
 				audio.PlayOneShot(sound[GameConst.SE_GAME_SELECT]);
 			}

@@ -20,7 +20,7 @@ public class StatusFrame {
 		sy      = 0;
 	}
 
-	public void setSelet() {
+	public void setSelect() {
 		select	= true;
 		sx		= x;
 		sy		= y;

@@ -430,7 +430,7 @@ public class GameTests {
 			At(p, 0.2f);
 			p.Do("up");
 			d.frame.x = 6;
-			d.frame.setSelet();
+			d.frame.setSelect();
 			Next(p, 0.2f);
 			Assert.Equal((0, false), (d.frame.x, d.frame.select));
 		}
