@@ -15,7 +15,7 @@ public class ArrowCursor : ImageMonoBehaviour {
 	private void Awake() {
 		base.Awake();
 		Cursor.visible = false;
-		POSITION_CURSOR = Vector3.zero;	//initialized to the current mouse position
+		POSITION_CURSOR = Vector3.zero;
 	}
 
 	//process of start

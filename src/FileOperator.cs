@@ -19,7 +19,7 @@ public class FileOperator {
 	//data 保存する文字列
 	//pass 暗号化に使用するパスワード
 	//repeat パスワードから暗号化キーを作成する時の反復回数
-	//修復回数が多いほど、暗号設定が堅牢になるけど、暗号化と暗号解除に時間がかかる
+	//反復回数が多いほど、暗号設定が堅牢になるけど、暗号化と暗号解除に時間がかかる
 	public bool saveFile(string fileName, string data, string pass, int repeat) {
 		byte[] bData = null;
 		try {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// ゲーム レシピ ??? ??
+/// ゲーム レシピ 食材
 /// </summary>
 public class GameRecipeFoodData : ImageMonoBehaviour {
 	

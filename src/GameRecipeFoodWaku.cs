@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// ゲーム レシピ ???g
+/// ゲーム レシピ 食材枠
 /// </summary>
 public class GameRecipeFoodWaku : ImageMonoBehaviour {
 	
@@ -27,7 +27,7 @@ public class GameRecipeFoodWaku : ImageMonoBehaviour {
 	private void setFood(int f) {
 		// -1 means hidden: the question mark shows and the food image is hidden; any other value
 		// is a food image index.
-		if(f != -1) {
+		if(f != GameConst.FOOD_HATENA) {
 			gFood.SendMessage("setImage",f);
 			gFood.GetComponent<Renderer>().enabled = true;
 			gHatena.GetComponent<Renderer>().enabled = false;

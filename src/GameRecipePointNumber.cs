@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// ゲーム レシピ ポイント ?え
+/// ゲーム レシピ ポイント 数字
 /// </summary>
 public class GameRecipePointNumber : ImageMonoBehaviour {
 	

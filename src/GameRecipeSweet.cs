@@ -2,11 +2,10 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// ゲーム レシピ ?nd??b?s?
+/// ゲーム レシピ お菓子
 /// </summary>
 public class GameRecipeSweet : MonoBehaviour {
 	
-	//ORDER_RECIPE_SWEETのサンプル番号101
 	private const int ORDER_RECIPE_SWEET = 101;
 
 	// Prefab
@@ -35,7 +34,7 @@ public class GameRecipeSweet : MonoBehaviour {
 	void Update () {
 	}
 	
-	// food Number ?A????
+	// food Number
 	private void setFood(int food) {
 		// Image index is the food id as sent, unlike the name which uses food-1.
 		gGameSweet.SendMessage("setImage",food);

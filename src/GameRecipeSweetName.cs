@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// ゲーム レシピ ?nd??b?s????
+/// ゲーム レシピ お菓子名
 /// </summary>
 public class GameRecipeSweetName : ImageMonoBehaviour {
 	

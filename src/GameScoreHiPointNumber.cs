@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// ゲーム ハイスコア ポイント ?え
+/// ゲーム ハイスコア ポイント 数字
 /// </summary>
 public class GameScoreHiPointNumber : ImageMonoBehaviour {
 	

@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// ゲーム スコア ポイント 加算 ?え
+/// ゲーム スコア ポイント 加算 数字
 /// </summary>
 public class GameScorePlusPointNumber : ImageMonoBehaviour {
 	
