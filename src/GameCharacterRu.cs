@@ -156,7 +156,7 @@ public class GameCharacterRu : ImageMonoBehaviour {
 	void setBalloon () {
 		setImageData(RU_START);
 		if (bBalloon) {
-			int message = 0;
+			int message = GameCharacterBalloon.MESSAGE_START;
 			gBalloon.SendMessage("setMessage", message);
 		}
 	}

@@ -143,8 +143,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 	void Update() {
 		//キーボード操作
 		if(bKeyMouse) {
-			// Passing the move offset only in scene 0 lets the mouse follow the moving frame while
-			// playing; other scenes use zero.
+			// Passing the move offset only in GAME_MAIN lets the mouse follow the moving frame
+			// while playing; other states use zero.
 			if(data.scene == GameConst.GAME_MAIN) {
 				//ゲーム
 				keyMouseAction(gMove.transform.localPosition.x);
@@ -598,8 +598,8 @@ public class GameMain : ManagerGameMonoBehaviour {
 
 		//ゲーム終了
 		if(data.clearcount == 0 || data.time == 0) {
-			// A game that ends on a trouble turn becomes scene 4, which also plays the trouble
-			// sound; a normal end becomes scene 3.
+			// A game that ends on a trouble turn becomes GAME_OVER_TRABLE, which also plays the
+			// trouble sound; a normal end becomes GAME_OVER.
 			if(data.scene == GameConst.GAME_TRABLE) {
 				data.scene = GameConst.GAME_OVER_TRABLE;
 			}

@@ -28,7 +28,7 @@ public class KeyMenuHowto : KeyAction
 		{
 			case KeyAction.MOVE_UP:
 			{
-				// At the first entry UP either wraps to the last one or does nothing, so the index
+				// At the first entry Up either wraps to the last one or does nothing, so the index
 				// never drops below HOWTO_START.
 				if(menu.selectHowto == MenuConst.HOWTO_START)
 				{
@@ -41,7 +41,7 @@ public class KeyMenuHowto : KeyAction
 			}
 			case KeyAction.MOVE_DOWN:
 			{
-				// At the last entry DW wraps to the first or stays, keeping the index within 0..6.
+				// At the last entry Down wraps to the first or stays, keeping the index within 0..6.
 				if(menu.selectHowto == MenuConst.HOWTO_END)
 				{
 					if(loop)

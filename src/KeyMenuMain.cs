@@ -28,7 +28,7 @@ public class KeyMenuMain : KeyAction
 		{
 		case KeyAction.MOVE_UP:
 		{
-			// UP at the first entry wraps to MAIN_END (4) or stays, so the index never goes
+			// Up at the first entry wraps to MAIN_END (4) or stays, so the index never goes
 			// negative.
 			if(menu.selectMain == MenuConst.MAIN_STAGE)
 			{
@@ -41,7 +41,7 @@ public class KeyMenuMain : KeyAction
 		}
 		case KeyAction.MOVE_DOWN:
 		{
-			// DW at MAIN_END either wraps to MAIN_STAGE or stays put.
+			// Down at MAIN_END either wraps to MAIN_STAGE or stays put.
 			if(menu.selectMain == MenuConst.MAIN_END)
 			{
 				if(loop)

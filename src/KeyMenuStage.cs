@@ -30,7 +30,7 @@ public class KeyMenuStage : KeyAction
 		{
 			case KeyAction.MOVE_LEFT:
 			{
-				// On the left column LT only wraps to the same row on the right (for example 2 to
+				// On the left column Left only wraps to the same row on the right (for example 2 to
 				// 7), and only when loop is set.
 				if(menu.selectStage < 5)
 				{
@@ -43,7 +43,7 @@ public class KeyMenuStage : KeyAction
 			}
 			case KeyAction.MOVE_RIGHT:
 			{
-				// On the right column RT only wraps back to the same row on the left (for example
+				// On the right column Right only wraps back to the same row on the left (for example
 				// 7 to 2).
 				if(menu.selectStage >= 5)
 				{
@@ -57,7 +57,7 @@ public class KeyMenuStage : KeyAction
 
 			case KeyAction.MOVE_UP:
 			{
-				// 0 and 5 are the top rows of each column, so UP wraps to the bottom of the same
+				// 0 and 5 are the top rows of each column, so Up wraps to the bottom of the same
 				// column with +4 (for example 5 to 9).
 				if(menu.selectStage == 0 || 
 				   menu.selectStage == 5)
@@ -71,7 +71,7 @@ public class KeyMenuStage : KeyAction
 			}
 			case KeyAction.MOVE_DOWN:
 			{
-				// 4 and 9 are the bottom rows, so DW wraps to the top of the same column with -4
+				// 4 and 9 are the bottom rows, so Down wraps to the top of the same column with -4
 				// (for example 9 to 5).
 				if(menu.selectStage == 4 || 
 				   menu.selectStage == 9)
