@@ -214,8 +214,8 @@ public class GameKobitoGreen : ImageMonoBehaviour {
 	
 	private void end(int e) {
 		
-		// Success and high score both cheer and failure cries; any other value keeps the current image but
-		// still hides the sweat.
+		// Success and high score both cheer and failure cries; any other value keeps the current
+		// image but still hides the sweat.
 		switch(e) {
 			
 			case CommonConst.GAMEEND_SUCCESS: 

@@ -69,7 +69,8 @@ public class StatusCard {
 	}
 
 	/// <summary>
-	/// combo is capped at MAX_RECIPE_COMBO but comboanime has no cap; maxcombo follows the capped value.
+	/// combo is capped at MAX_RECIPE_COMBO but comboanime has no cap; maxcombo follows the capped
+	/// value.
 	/// </summary>
 	public void plusCombo() {
 		combo++;
